@@ -1,0 +1,7 @@
+namespace Arenda.StdModules.Contracte
+{
+    public enum OblDisplay
+    {
+        Fara, Valoare, Detaliat
+    }
+}
