@@ -2,6 +2,7 @@
 # Starts PostgreSQL on 127.0.0.1 and creates the database from the project's SQL.
 # Usage: setup-db.sh NAME [--fresh]   (--fresh drops NAME first; without it an existing NAME is kept)
 set -e
+export PGOPTIONS="--client-min-messages=warning"
 name=${1:-arenda}
 here=$(cd "$(dirname "$0")" && pwd)
 pg_lsclusters -h | awk '$4 != "online" {print $1, $2}' | while read ver cluster; do pg_ctlcluster "$ver" "$cluster" start; done

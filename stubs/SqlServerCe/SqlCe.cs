@@ -253,6 +253,7 @@ namespace System.Data.SqlServerCe
         public override object GetValue(int ordinal) { return inner.GetValue(ordinal); }
         public override int GetValues(object[] values) { return inner.GetValues(values); }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
+        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
 
         public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(inner.GetValue(ordinal)); }
         public override byte GetByte(int ordinal) { return Convert.ToByte(inner.GetValue(ordinal)); }
