@@ -96,7 +96,7 @@ namespace Arenda.Library.Controls
                 sb.Append("\nInner exception:\n\n").Append(ex.InnerException.Message).Append("\n\n").Append("Stacktrace:\n").Append(ex.InnerException.StackTrace).Append("\n\n");
             }
 
-            Logger.Log(sb.ToString(), Belnedex.Framework.Logger.LogType.Error);
+            Logger.Log(sb.ToString(), Belnedex.Framework.Logger.V1.Severity.ERROR);
         }
     }
 }

@@ -75,7 +75,7 @@ namespace Arenda.StdModules.Contracte
 			catch (Exception exc)
 			{
 				this.LogException(exc);
-				this.Logger.Log("Nu s-a putut incarca un fisier necesar la filtrarea contractelor. Filtrele au fost dezactivate.", Belnedex.Framework.Logger.InfoType.Error);
+				this.Logger.Log("Nu s-a putut incarca un fisier necesar la filtrarea contractelor. Filtrele au fost dezactivate.", Belnedex.Framework.Logger.V1.Severity.ERROR);
 
 				cbOblFilter.Enabled = false;
 				cbOblScadenteFilter.Enabled = false;

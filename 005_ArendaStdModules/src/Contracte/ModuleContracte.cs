@@ -9,11 +9,9 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 using Arenda.Library;
 using Arenda.Library.Modules;
-using Arenda.Library.GlobalConstants;
 using Arenda.Library.Interfaces;
 using Arenda.Data.Interfaces;
 using Arenda.Data.Adapters;
-using Arenda.Data.SqlConnect;
 using Arenda.Data.BusinessObjects;
 using Arenda.StdModules.Contracte.Controls;
 using Arenda.Library.Controls;
@@ -130,7 +128,7 @@ namespace Arenda.StdModules.Contracte
 
 			// Without filters every row is shown; with filters, an element named "obl_disp" must
 			// exist and hold an integer, otherwise First or int.Parse throws.
-			OblDisplay displayMode = filters == null ? OblDisplay.All : (OblDisplay)(int.Parse(filters.Elements("filter").Where(el => (string)el.Attribute("name") == "obl_disp").First().Attribute("value").Value));
+			OblDisplay displayMode = filters == null ? OblDisplay.Valoare : (OblDisplay)(int.Parse(filters.Elements("filter").Where(el => (string)el.Attribute("name") == "obl_disp").First().Attribute("value").Value));
 			View.ChangeOblVisibility(displayMode);
 			
             base.ModuleView.SetDataSource(binding);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Arenda.Data.Interfaces;
 using Arenda.Library.Modules;
-using Arenda.Library.GlobalConstants;
 using Arenda.Library.Interfaces;
 using Arenda.Library.Controls;
 using Arenda.Data.BusinessObjects;

@@ -14,15 +14,11 @@ using System.Linq;
 
 using Arenda.Data.BusinessObjects;
 using Arenda.Library.Controls;
-using Arenda.Library.Helpers;
 using Arenda.Library.Interfaces;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Helpers;
-using DevExpress.XtraGrid.Menus;
 using DevExpress.XtraPrinting;
 
 namespace Arenda.StdModules.Produse

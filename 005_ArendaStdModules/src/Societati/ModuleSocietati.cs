@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using Arenda.Library.Interfaces;
 using Arenda.StdModules.Societati.Controls;
 using System.Drawing;
-using Arenda.Library.Security;
 using Arenda.Library.Licensing;
 
 namespace Arenda.StdModules.Societati
@@ -161,7 +160,7 @@ namespace Arenda.StdModules.Societati
         {
             // The Profesional flag is passed on to the company query, so the list loaded depends
             // on the licence type.
-            this.dataSource = ArendaAdapter.GetSocietati(this.License.Type == LicenseType.Profesional);
+            this.dataSource = ArendaAdapter.GetSocietati(this.License.Type == LicenseType.Professional);
 
             var bindingSource = new BindingSource();
 

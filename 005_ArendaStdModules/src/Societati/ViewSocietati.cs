@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 
 using Arenda.Library.Controls;
-using Arenda.Library.Features;
 using Arenda.Data.BusinessObjects;
 
 namespace Arenda.StdModules.Societati

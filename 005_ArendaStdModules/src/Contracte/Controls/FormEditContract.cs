@@ -34,7 +34,7 @@ namespace Arenda.StdModules.Contracte.Controls
 			this.InitializeComponent();
 			this.contract = con;
 			// The company list depends on the license type.
-			this.cbSocietate.DataSource = ArendaAdapter.GetSocietati(base.License.Type == Library.Licensing.LicenseType.Procesator);
+			this.cbSocietate.DataSource = ArendaAdapter.GetSocietati(base.License.Type == Library.Licensing.LicenseType.Professional);
 			this.cbSocietate.ValueMember = "ID";
 			this.cbSocietate.DisplayMember = "Nume";
 			this.cbJudet.DataSource = GlobalObjects.Get<List<Data.BusinessObjects.Judet>>().ToList<Data.BusinessObjects.Judet>();

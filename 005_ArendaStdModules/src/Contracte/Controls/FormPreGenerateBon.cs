@@ -184,7 +184,7 @@ namespace Arenda.StdModules.Contracte.Controls
             // The contract is reloaded by ID for the current year, so the obligations and plots
             // used in the voucher are this year's, not those of the object passed in.
             con = ArendaAdapter.GetContract(con.ID, DateTime.Today.Year);
-            string path = Path.Combine(Constants.GetAppDataFolder(), "EltaVel.ini");
+            string path = Path.Combine(Arenda.Library.Common.Constants.GetAppDataFolder(), "EltaVel.ini");
             iniFile = new IniFile(path);
 
             this.contract = con;

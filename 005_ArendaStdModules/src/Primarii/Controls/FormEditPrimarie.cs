@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Arenda.Data.BusinessObjects.Views;
 using Arenda.Library.Modules;
 using Arenda.Library;
 using Arenda.Library.Common;

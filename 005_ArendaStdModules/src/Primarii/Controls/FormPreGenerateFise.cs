@@ -18,7 +18,7 @@ using Arenda.Data.Adapters;
 using Arenda.Data.BusinessObjects;
 using Arenda.Data.Interfaces;
 using Arenda.Library;
-using Arenda.Library.Common.WordDocGenerator;
+using Arenda.Library.Common;
 using Arenda.StdModules.Properties;
 
 namespace Arenda.StdModules.Primarii.Controls
@@ -207,7 +207,7 @@ namespace Arenda.StdModules.Primarii.Controls
             int i = 0;
             // One parser serves all contracts; WordDocGenerator.Generate receives it together with
             // each contract.
-            TokenParser parser = new TokenParser(ContractParser);
+            WordDocGenerator.TokenParser parser = new WordDocGenerator.TokenParser(ContractParser);
             foreach (Contract c in contracte)
             {
                 if (backgroundWorker1.CancellationPending)

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using Arenda.Data.Adapters;
 using Arenda.Data.BusinessObjects;
-using Arenda.Data.Enums;
-using Arenda.Data.ParameterObjects;
 using Arenda.Library.Common;
 
 using Arenda.Library.Controls;

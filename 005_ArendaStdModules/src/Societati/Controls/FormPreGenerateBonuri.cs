@@ -16,9 +16,7 @@ using System.Xml;
 
 using Arenda.Data.Adapters;
 using Arenda.Data.BusinessObjects;
-using Arenda.Data.Enums;
 using Arenda.Data.Interfaces;
-using Arenda.Data.ParameterObjects;
 using Arenda.Library.Common;
 
 using Arenda.Library.Controls;
@@ -33,7 +31,7 @@ namespace Arenda.StdModules.Societati.Controls
             InitializeComponent();
 
             soc = societate;
-            string iniPath = Path.Combine(Constants.GetAppDataFolder(), "EltaVel.ini");
+            string iniPath = Path.Combine(Arenda.Library.Common.Constants.GetAppDataFolder(), "EltaVel.ini");
             iniFile = new IniFile(iniPath);
 
             tbData.DateTime = DateTime.Today;
@@ -63,7 +61,7 @@ namespace Arenda.StdModules.Societati.Controls
             {
                 // DoWork iterates this field and ignores e.Argument, so the contracts are loaded
                 // here on the UI thread before the worker starts.
-                contracte = ArendaAdapter.GetContracteAllInfo(soc.ID, -1, DateTime.Today.Year); 
+                contracte = LoadContracte();
                 // incarca doar contractele din anul curent
                 progressBar1.Visible = true;
                 // Stop sits at the same spot as Generate and replaces it. Disabling Cancel keeps
@@ -80,6 +78,16 @@ namespace Arenda.StdModules.Societati.Controls
                 iniFile.Save();
             }
         }
+
+        /// <summary>
+        /// The contracts of the current year that get a voucher, and what the log line names.
+        /// </summary>
+        protected virtual List<Contract> LoadContracte()
+        {
+            return ArendaAdapter.GetContracteAllInfo(soc.ID, -1, DateTime.Today.Year);
+        }
+
+        protected virtual string Subject { get { return "societatea " + soc.Nume; } }
 
         private void btnStop_Click(object sender, EventArgs e)
         {
@@ -117,7 +125,7 @@ namespace Arenda.StdModules.Societati.Controls
         {
             // This also runs after a cancel or an exception in DoWork, so the log line is written
             // and the form closes in every case.
-            Logger.Log("Bonuri predare produse pentru societatea " + soc.Nume + " generate in " + folderBrowserDialog1.SelectedPath);
+            Logger.Log("Bonuri predare produse pentru " + Subject + " generate in " + folderBrowserDialog1.SelectedPath);
             Close();
         }
 
