@@ -16,7 +16,6 @@ using System.IO;
 using DevExpress.XtraGrid;
 using Arenda.Library;
 using Arenda.Library.Controls;
-using Arenda.Library.Drawing;
 using Arenda.Library.Interfaces;
 using Arenda.Library.Licensing;
 using Arenda.Library.Modules;
@@ -100,7 +99,7 @@ namespace Arenda.NET
 					// ID -1 is the "all companies" entry and is always first; the company filter
 					// and the log text treat -1 as no filter.
 					dsSocietati.Add(new Societate { ID = -1, Nume = "-= Toate societatile =-" });
-					dsSocietati.AddRange(Arenda.Data.Adapters.ArendaAdapter.GetSocietati(License.Type == LicenseType.Pro));
+					dsSocietati.AddRange(Arenda.Data.Adapters.ArendaAdapter.GetSocietati(License.Type == LicenseType.Professional));
 					cbSoc.ComboBox.DataSource = dsSocietati;
 					cbSoc.ComboBox.ValueMember = "ID";
 					cbSoc.ComboBox.DisplayMember = "Nume";
@@ -239,7 +238,7 @@ namespace Arenda.NET
 			// source and rebinds.
 			dsSocietati = new List<Societate>();
 			dsSocietati.Add(new Societate { ID = -1, Nume = "-= Toate societatile =-" });
-			dsSocietati.AddRange(Arenda.Data.Adapters.ArendaAdapter.GetSocietati(License.Type == LicenseType.Pro));
+			dsSocietati.AddRange(Arenda.Data.Adapters.ArendaAdapter.GetSocietati(License.Type == LicenseType.Professional));
 			cbSoc.ComboBox.DataSource = dsSocietati;
 			// First() throws if the selected company no longer exists in the reloaded list; the -1
 			// entry is always present, so "all companies" always matches.
@@ -378,7 +377,7 @@ namespace Arenda.NET
 				}
 				catch (Exception) { }
 
-				Text = "SmartAgro " + (info.Type == LicenseType.Std ? "Standard " : "Profesional ") + verStr + (info.IsEval ? " (Evaluare)" : "");
+				Text = "SmartAgro " + (info.Type == LicenseType.Standard ? "Standard " : "Profesional ") + verStr + (info.IsEval ? " (Evaluare)" : "");
 
 				return info;
 			}

@@ -1,0 +1,13 @@
+#!/bin/bash
+# Starts the program: PostgreSQL on 127.0.0.1 with the "arenda" database (created from the project's SQL when
+# missing), then Arenda.NET under Mono; on a machine without a display it runs under Xvfb.
+set -e
+cd "$(dirname "$0")"
+003_ArendaData/sql/setup-db.sh arenda
+[ -f 002_ArendaNET/bin/Debug/Arenda.NET.exe ] || dotnet build Arenda.sln -nologo -clp:ErrorsOnly
+export MONO_IOMAP=all
+cd 002_ArendaNET/bin/Debug
+if [ -z "$DISPLAY" ]; then
+    exec xvfb-run -a -s "-screen 0 1280x1024x24" mono Arenda.NET.exe "$@"
+fi
+exec mono Arenda.NET.exe "$@"
