@@ -47,6 +47,7 @@ namespace DevExpress.XtraGrid
             Table.MultiSelect = false;
             Table.BackgroundColor = SystemColors.Window;
             Table.RowHeadersWidth = 24;
+            Table.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             GroupPanel.Dock = DockStyle.Top;
             GroupPanel.Height = 22;
             GroupPanel.BackColor = SystemColors.ControlDark;
@@ -494,7 +495,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!col.IsMemo)
                     for (int h = 0; h < rows; h++)
                         width = Math.Max(width, TextRenderer.MeasureText(DisplayText(order[h], col), font).Width + 10);
-                dc.Width = Math.Min(Math.Max(width, 30), 400);
+                dc.FillWeight = Math.Min(Math.Max(width, 30), 400);
             }
         }
 
@@ -686,7 +687,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     t.Columns.Clear();
                     foreach (var c in cols)
                     {
-                        var dc = new DataGridViewTextBoxColumn { HeaderText = c.Caption, Tag = c, Width = c.Width, SortMode = DataGridViewColumnSortMode.Programmatic };
+                        var dc = new DataGridViewTextBoxColumn { HeaderText = c.Caption, Tag = c, FillWeight = Math.Max(c.Width, 20), MinimumWidth = 30, SortMode = DataGridViewColumnSortMode.Programmatic };
                         if (c.IsMemo || OptionsView.RowAutoHeight) dc.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                         var align = c.AppearanceCell.TextOptions.HAlignment;
                         if (align == DevExpress.Utils.HorzAlignment.Center) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -731,7 +732,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             g.Clear(SystemColors.Control);
             foreach (var cr in ColumnRects(host.Footer.Height))
-                TextRenderer.DrawText(g, FooterText(cr.Item1), host.Table.Font, cr.Item2, SystemColors.ControlText, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, FooterText(cr.Item1), host.Table.Font, cr.Item2, SystemColors.ControlText, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
         }
 
         private void PaintBands(Graphics g)
