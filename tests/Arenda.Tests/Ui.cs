@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Arenda.Library.Licensing;
+
+namespace Arenda.Tests
+{
+    /// <summary>
+    /// Runs Windows Forms code on one UI thread (under Xvfb) and answers the dialogs the program opens:
+    /// an answer waits, on a timer of the nested message loop, for the first open form that matches.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (var a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                queue.Add(() =>
+                {
+                    try { action(); }
+                    catch (Exception ex) { error = ex; }
+                    finally
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                        done.Set();
+                    }
+                });
+                if (!done.Wait(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI action did not finish");
+            }
+            if (error != null) throw new Exception("UI action failed", error);
+        }
+
+        /// <summary>Runs the answer on the next shown form that matches, once.</summary>
+        public static void Answer(Func<Form, bool> match, Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
+                if (f == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(f);
+            };
+            timer.Start();
+        }
+
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Answer(f => f is T, f => answer((T)f));
+        }
+
+        /// <summary>Answers the next message box with the result given, keeping its text.</summary>
+        public static void AnswerMessage(DialogResult result, List<string> texts = null)
+        {
+            Answer(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                if (texts != null) texts.Add(MessageText(f));
+                f.DialogResult = result;
+            });
+        }
+
+        public static string MessageText(Form box)
+        {
+            return string.Join("\n", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(box) as string).Where(s => s != null));
+        }
+
+        /// <summary>Processes messages until the condition holds.</summary>
+        public static void Pump(Func<bool> until, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!until())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("UI condition not reached");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static IEnumerable<T> All<T>(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T) yield return (T)(object)c;
+                foreach (var d in All<T>(c)) yield return d;
+            }
+        }
+
+        public static T Find<T>(Control root, Func<T, bool> match = null) where T : Control
+        {
+            return All<T>(root).First(c => match == null || match(c));
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Clicks the button, link or tool strip item with this text.</summary>
+        public static void Click(Control root, string text)
+        {
+            var item = All<ToolStrip>(root).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == text);
+            if (item != null) { item.PerformClick(); return; }
+            var control = All<Control>(root).First(c => c.Text == text && (c is IButtonControl || c is LinkLabel));
+            if (control is LinkLabel)
+            {
+                var link = (LinkLabel)control;
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links.Count > 0 ? link.Links[0] : new LinkLabel.Link()) });
+            }
+            else ((IButtonControl)control).PerformClick();
+        }
+
+        public static string LicenceFile { get { return Path.Combine(Arenda.Library.Common.Constants.GetAppDataFolder(), "SmartAgro.dat"); } }
+
+        /// <summary>Writes an evaluation licence created days ago (the way the register dialog's callers read it).</summary>
+        public static void WriteEvalLicence(int daysAgo = 0)
+        {
+            Directory.CreateDirectory(Arenda.Library.Common.Constants.GetAppDataFolder());
+            new LicenseInfo { RegisteredTo = "Eval", Created = DateTime.Today.AddDays(-daysAgo), LastUsed = DateTime.Today, Type = LicenseType.Standard }.SaveToFile(LicenceFile);
+        }
+    }
+}
