@@ -119,11 +119,7 @@ namespace Arenda.Tests
             if (item != null) { item.PerformClick(); return; }
             var control = All<Control>(root).First(c => c.Text == text && (c is IButtonControl || c is LinkLabel));
             if (control is LinkLabel)
-            {
-                var link = (LinkLabel)control;
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links.Count > 0 ? link.Links[0] : new LinkLabel.Link()) });
-            }
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
             else ((IButtonControl)control).PerformClick();
         }
 
