@@ -133,3 +133,16 @@ namespace Arenda.Tests
         }
     }
 }
+
+namespace Arenda.Tests
+{
+    public static class UiKeys
+    {
+        /// <summary>Presses a key in a grid, as its table receives it.</summary>
+        public static void Press(DevExpress.XtraGrid.GridControl grid, Keys key)
+        {
+            var table = Ui.All<DataGridView>(grid).First();
+            typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new KeyEventArgs(key) });
+        }
+    }
+}

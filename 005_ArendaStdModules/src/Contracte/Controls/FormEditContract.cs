@@ -672,7 +672,7 @@ namespace Arenda.StdModules.Contracte.Controls
 				{
 					// SetRowCellValue raises CellValueChanged for the same column again; the
 					// rewrite settles because the recomputed value equals the one just written.
-					this.gridViewObligatii.SetRowCellValue(e.RowHandle, this.gridViewObligatii.Columns["Valoare"], ((obl.Produs.PretUnitar ?? 0m) * obl.Cantitate));
+					this.gridViewObligatii.SetRowCellValue(e.RowHandle, this.gridViewObligatii.Columns["Valoare"], (((this.cbProdus.DataSource as List<Produs>).First((Produs p) => p.ID == obl.Produs.ID).PretUnitar ?? 0m) * obl.Cantitate));
 				}
 			}
 		}
