@@ -142,11 +142,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                 y = margin;
                 header();
             };
-            Action<string[], XFont> cells = (texts, f) =>
+            Func<string[], XFont, bool, double> cells = (texts, f, draw) =>
             {
-                for (int i = 0; i < texts.Length && i < x.Length - 1; i++)
-                    g.DrawString(Fit(g, texts[i] ?? "", f, x[i + 1] - x[i] - 4), f, XBrushes.Black, new XRect(x[i] + 2, y, x[i + 1] - x[i] - 4, line), XStringFormats.TopLeft);
-                y += line;
+                var lines = texts.Take(x.Length - 1).Select((text, i) => Wrap(g, text ?? "", f, x[i + 1] - x[i] - 4)).ToList();
+                double h = line * lines.Max(l => l.Count);
+                if (draw)
+                    for (int i = 0; i < lines.Count; i++)
+                        for (int k = 0; k < lines[i].Count; k++)
+                            g.DrawString(lines[i][k], f, XBrushes.Black, new XRect(x[i] + 2, y + k * line, x[i + 1] - x[i] - 4, line), XStringFormats.TopLeft);
+                if (draw) y += h;
+                return h;
             };
             header = () =>
             {
@@ -160,24 +165,48 @@ namespace DevExpress.XtraGrid.Views.Grid
                     }
                     y += line;
                 }
-                cells(t.Columns.Select(c => c.Caption).ToArray(), boldFont);
+                cells(t.Columns.Select(c => c.Caption).ToArray(), boldFont, true);
                 g.DrawLine(XPens.Black, margin, y, margin + width, y);
             };
             newPage();
             foreach (var r in t.Rows)
             {
-                if (y + line > page.Height.Point - margin) newPage();
-                if (r.Cells != null) cells(r.Cells.Select(c => c.Replace('\n', ' ')).ToArray(), font);
+                var texts = r.Cells == null ? null : r.Cells.Select(c => c.Replace('\n', ' ')).ToArray();
+                if (y + (texts == null ? line : cells(texts, font, false)) > page.Height.Point - margin) newPage();
+                if (texts != null) cells(texts, font, true);
                 else { g.DrawString(Fit(g, r.Text, boldFont, width), boldFont, XBrushes.Black, new XRect(margin, y, width, line), XStringFormats.TopLeft); y += line; }
             }
             if (t.Footer != null)
             {
-                if (y + line > page.Height.Point - margin) newPage();
+                if (y + cells(t.Footer, boldFont, false) > page.Height.Point - margin) newPage();
                 g.DrawLine(XPens.Black, margin, y, margin + width, y);
-                cells(t.Footer, boldFont);
+                cells(t.Footer, boldFont, true);
             }
             g.Dispose();
             doc.Save(path);
+        }
+
+        /// <summary>The text broken into lines that fit the width, by words, and a long word by letters.</summary>
+        private static List<string> Wrap(XGraphics g, string text, XFont font, double width)
+        {
+            var lines = new List<string>();
+            string current = "";
+            foreach (var word in text.Split(' '))
+            {
+                string next = current == "" ? word : current + " " + word;
+                if (g.MeasureString(next, font).Width <= width) { current = next; continue; }
+                if (current != "") lines.Add(current);
+                current = word;
+                while (current.Length > 1 && g.MeasureString(current, font).Width > width)
+                {
+                    int n = current.Length - 1;
+                    while (n > 1 && g.MeasureString(current.Substring(0, n), font).Width > width) n--;
+                    lines.Add(current.Substring(0, n));
+                    current = current.Substring(n);
+                }
+            }
+            lines.Add(current);
+            return lines;
         }
 
         private static string Fit(XGraphics g, string text, XFont font, double width)

@@ -71,6 +71,7 @@ namespace DevExpress.XtraPrinting
 namespace DevExpress.XtraPrinting
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
     using DevExpress.XtraGrid;
@@ -82,38 +83,36 @@ namespace DevExpress.XtraPrinting
         public void ShowPreview()
         {
             var view = (GridView)((GridControl)component).MainView;
-            var table = view.Table(view.OptionsPrint.PrintDetails && view.OptionsPrint.ExpandAllDetails);
-            using (var document = new GridPrintDocument(table, this))
-            using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700, UseAntiAlias = true })
-                dialog.ShowDialog();
+            var pages = new GridPages(view.Table(view.OptionsPrint.PrintDetails && view.OptionsPrint.ExpandAllDetails), this);
+            using (var preview = new PrintPreviewForm(pages))
+                preview.ShowDialog();
         }
     }
 
     /// <summary>
-    /// The pages of a view's table: the header area (placeholders [Date Printed], [Page #] filled), band and column
-    /// captions on each page, the rows (multi-line texts wrap), the footer totals, the footer area.
+    /// Lays a view's table out on pages: the header area (placeholders [Date Printed], [Page #] filled), band and
+    /// column captions on each page, the rows (multi-line texts wrap), the footer totals, the footer area.
     /// </summary>
-    internal sealed class GridPrintDocument : PrintDocument
+    internal sealed class GridPages
     {
         private readonly ShownTable table;
-        private readonly PrintableComponentLink link;
         private int next;
         private int page;
         private bool footerDone;
 
-        public GridPrintDocument(ShownTable table, PrintableComponentLink link)
+        public GridPages(ShownTable table, PrintableComponentLink link)
         {
             this.table = table;
-            this.link = link;
-            DocumentName = "Arenda";
-            DefaultPageSettings.PaperSize = new PaperSize("A4", 827, 1169);
-            DefaultPageSettings.Landscape = link.Landscape;
-            DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
+            Link = link;
         }
 
-        protected override void OnBeginPrint(PrintEventArgs e)
+        public PrintableComponentLink Link { get; }
+
+        /// <summary>A4 at 100 units an inch, turned for landscape, with 0.4 inch margins.</summary>
+        public Size PageSize { get { return Link.Landscape ? new Size(1169, 827) : new Size(827, 1169); } }
+
+        public void Reset()
         {
-            base.OnBeginPrint(e);
             next = 0;
             page = 0;
             footerDone = false;
@@ -139,13 +138,11 @@ namespace DevExpress.XtraPrinting
             return height + 6;
         }
 
-        protected override void OnPrintPage(PrintPageEventArgs e)
+        /// <summary>Draws the next page inside the bounds; true while pages remain.</summary>
+        public bool DrawPage(Graphics g, RectangleF bounds)
         {
-            base.OnPrintPage(e);
             page++;
-            var g = e.Graphics;
-            var bounds = (RectangleF)e.MarginBounds;
-            var hf = link.PageHeaderFooter;
+            var hf = Link.PageHeaderFooter;
             float top = bounds.Y + Area(g, hf == null ? null : hf.Header, bounds, true);
             float bottom = bounds.Bottom - Area(g, hf == null ? null : hf.Footer, bounds, false);
             using (var font = new Font("DejaVu Sans", 7.5f))
@@ -196,13 +193,106 @@ namespace DevExpress.XtraPrinting
                     y += h;
                     next++;
                 }
-                if (next >= table.Rows.Count && table.Footer != null && !footerDone)
+                if (table.Footer == null) footerDone = true;
+                else if (next >= table.Rows.Count && !footerDone && y + row(table.Footer, bold, false) <= bottom)
                 {
-                    if (y + row(table.Footer, bold, false) <= bottom) { row(table.Footer, bold, true); footerDone = true; }
+                    row(table.Footer, bold, true);
+                    footerDone = true;
                 }
-                else if (table.Footer == null) footerDone = true;
             }
-            e.HasMorePages = next < table.Rows.Count || !footerDone;
+            return next < table.Rows.Count || !footerDone;
+        }
+    }
+
+    /// <summary>Prints the pages on a printer.</summary>
+    internal sealed class GridPrintDocument : PrintDocument
+    {
+        private readonly GridPages pages;
+
+        public GridPrintDocument(GridPages pages)
+        {
+            this.pages = pages;
+            DocumentName = "Arenda";
+            DefaultPageSettings.PaperSize = new PaperSize("A4", 827, 1169);
+            DefaultPageSettings.Landscape = pages.Link.Landscape;
+            DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
+        }
+
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            base.OnBeginPrint(e);
+            pages.Reset();
+        }
+
+        protected override void OnPrintPage(PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            e.HasMorePages = pages.DrawPage(e.Graphics, e.MarginBounds);
+        }
+    }
+
+    /// <summary>
+    /// The print preview: each page drawn to an image, one under the other, and a button that prints them. Pages are
+    /// drawn here rather than through a PrintDocument, which needs an installed printer even to preview on Mono.
+    /// </summary>
+    public class PrintPreviewForm : Form
+    {
+        private readonly GridPages pages;
+        private readonly List<Bitmap> images = new List<Bitmap>();
+
+        internal PrintPreviewForm(GridPages pages)
+        {
+            this.pages = pages;
+            Text = "Previzualizare";
+            Size = new Size(900, 750);
+            StartPosition = FormStartPosition.CenterScreen;
+            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+            var print = new Button { Text = "Printeaza", AutoSize = true };
+            var close = new Button { Text = "Inchide", AutoSize = true, DialogResult = DialogResult.Cancel };
+            print.Click += (s, e) => Print();
+            bar.Controls.Add(print);
+            bar.Controls.Add(close);
+            var scroll = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
+            pages.Reset();
+            bool more = true;
+            while (more)
+            {
+                var image = new Bitmap(pages.PageSize.Width, pages.PageSize.Height);
+                using (var g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    more = pages.DrawPage(g, new RectangleF(40, 40, image.Width - 80, image.Height - 80));
+                }
+                images.Add(image);
+                scroll.Controls.Add(new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(image.Width * 3 / 4, image.Height * 3 / 4), Margin = new Padding(10) });
+            }
+            Controls.Add(scroll);
+            Controls.Add(bar);
+            CancelButton = close;
+        }
+
+        /// <summary>The number of pages previewed.</summary>
+        public int PageCount { get { return images.Count; } }
+
+        public IList<Bitmap> Pages { get { return images; } }
+
+        private void Print()
+        {
+            try
+            {
+                using (var document = new GridPrintDocument(pages))
+                    document.Print();
+            }
+            catch (InvalidPrinterException ex)
+            {
+                MessageBox.Show(ex.Message, Text);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) images.ForEach(i => i.Dispose());
+            base.Dispose(disposing);
         }
     }
 }

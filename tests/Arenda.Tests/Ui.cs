@@ -117,7 +117,7 @@ namespace Arenda.Tests
         {
             var item = All<ToolStrip>(root).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == text);
             if (item != null) { item.PerformClick(); return; }
-            var control = All<Control>(root).First(c => c.Text == text && (c is IButtonControl || c is LinkLabel));
+            var control = All<Control>(root).First(c => c.Text == text && c.Visible && (c is IButtonControl || c is LinkLabel));
             if (control is LinkLabel)
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
             else ((IButtonControl)control).PerformClick();
@@ -143,6 +143,33 @@ namespace Arenda.Tests
         {
             var table = Ui.All<DataGridView>(grid).First();
             typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new KeyEventArgs(key) });
+        }
+    }
+}
+
+namespace Arenda.Tests
+{
+    public static class UiFiles
+    {
+        /// <summary>Answers the next save dialog with this path, or cancels it when the path is null.</summary>
+        public static void AnswerSave(string path)
+        {
+            Ui.Answer(f => f.GetType().Name == "DialogForm", f =>
+            {
+                if (path == null) { Ui.Click(f, "Cancel"); return; }
+                Ui.All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                Ui.Click(f, "Save");
+            });
+        }
+
+        /// <summary>Answers the next print preview with its page count, and closes it.</summary>
+        public static void AnswerPreview(Action<int> pages)
+        {
+            Ui.Answer<DevExpress.XtraPrinting.PrintPreviewForm>(d =>
+            {
+                pages(d.PageCount);
+                d.Close();
+            });
         }
     }
 }
