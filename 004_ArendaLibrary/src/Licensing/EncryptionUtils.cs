@@ -7,7 +7,7 @@ namespace Belnedex.Framework.Common.Encryption
 {
     /// <summary>
     /// AES with a key (and, for text, an IV) derived from the passphrase, so the same text and
-    /// passphrase always encrypt to the same string; files carry a random IV before the content.
+    /// passphrase always encrypt to the same hex string; files carry a random IV before the content.
     /// </summary>
     public static class EncryptionUtils
     {
@@ -33,7 +33,7 @@ namespace Belnedex.Framework.Common.Encryption
         public static string Encrypt(string passPhrase, string text)
         {
             using (var aes = CreateAes(passPhrase, null))
-                return Convert.ToBase64String(Transform(aes.CreateEncryptor(), Encoding.UTF8.GetBytes(text)));
+                return BitConverter.ToString(Transform(aes.CreateEncryptor(), Encoding.UTF8.GetBytes(text))).Replace("-", "");
         }
 
         public static void EncryptContentToFile(string passPhrase, string file, byte[] content)
