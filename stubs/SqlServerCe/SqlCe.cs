@@ -1,7 +1,9 @@
 // Stand-in for the ADO.NET provider of SQL Server Compact (System.Data.SqlServerCe), which can't be had here.
 // It is not that product: LINQ to SQL takes it from DbProviderFactories under "System.Data.SqlServerCe.3.5"
 // when the database name of a connection string ends in .sdf, and this provider hands every statement on
-// to PostgreSQL through Npgsql, after rewriting the T-SQL that LINQ to SQL writes (see SqlRewriter).
+// to PostgreSQL through Npgsql, after rewriting the T-SQL that LINQ to SQL writes (see SqlRewriter). SQL Server's
+// bit is the schema's smallint 0/1: bool parameters are sent as smallint and smallint values are read as bool;
+// bigint values (COUNT) are read as int.
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -248,12 +250,36 @@ namespace System.Data.SqlServerCe
         public override string GetName(int ordinal) { return inner.GetName(ordinal); }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
         public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
-        public override Type GetFieldType(int ordinal) { return inner.GetFieldType(ordinal); }
+        public override Type GetFieldType(int ordinal) { return Bit(inner.GetFieldType(ordinal)); }
         public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
-        public override object GetValue(int ordinal) { return inner.GetValue(ordinal); }
-        public override int GetValues(object[] values) { return inner.GetValues(values); }
+        public override object GetValue(int ordinal) { return Bit(inner.GetValue(ordinal)); }
+
+        public override int GetValues(object[] values)
+        {
+            int n = inner.GetValues(values);
+            for (int i = 0; i < n; i++) values[i] = Bit(values[i]);
+            return n;
+        }
+
+        /// <summary>
+        /// Smallint is the schema's bit (0/1), read as bool, and bigint (what COUNT gives) is read as SQL Server's int,
+        /// also when LINQ to SQL buffers the rows in a DataTable, whose reader casts without converting.
+        /// </summary>
+        private static object Bit(object value)
+        {
+            if (value is short) return (short)value != 0;
+            if (value is long) return (int)(long)value;
+            return value;
+        }
+
+        private static Type Bit(Type type) { return type == typeof(short) ? typeof(bool) : type == typeof(long) ? typeof(int) : type; }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        public override DataTable GetSchemaTable()
+        {
+            var schema = inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows) row["DataType"] = Bit((Type)row["DataType"]);
+            return schema;
+        }
 
         public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(inner.GetValue(ordinal)); }
         public override byte GetByte(int ordinal) { return Convert.ToByte(inner.GetValue(ordinal)); }

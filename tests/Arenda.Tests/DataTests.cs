@@ -315,21 +315,24 @@ namespace Arenda.Tests
             Societate soc; Primarie prim; Produs grau;
             Basics(out soc, out prim, out grau);
             NewContract("1", soc, prim, grau).Save();
+            NewContract("2", soc, prim, grau, "1700101").Save();
 
-            var c = ArendaAdapter.GetContracteAllInfo(soc.ID, prim.ID, Year).Single();
+            Assert.Equal(2, ArendaAdapter.GetContracteAllInfo(-1, prim.ID, Year).Count);
+            var c = ArendaAdapter.GetContracteAllInfo(soc.ID, prim.ID, Year).Single(x => x.NrContract == "1");
+            Assert.True(c.Subventii);
             Assert.Equal("Peris", c.Primarie.Localitate);
             Assert.Equal("IF 123456", c.Arendator.CI);
             Assert.Equal(2, c.Terenuri.Count);
             Assert.Single(c.Note);
             Assert.Equal("Grau", c.Obligatii.Single(o => o.Produs != null).Produs.Nume);
             Assert.Single(c.Plati);
-            Assert.Empty(ArendaAdapter.GetContracteAllInfo(soc.ID, prim.ID, Year - 1).Single().Plati);
+            Assert.All(ArendaAdapter.GetContracteAllInfo(soc.ID, prim.ID, Year - 1), x => Assert.Empty(x.Plati));
             Assert.Empty(ArendaAdapter.GetContracteAllInfo(soc.ID + 1, -1, Year));
 
-            var p = ArendaAdapter.GetPlati(-1, -1, soc.ID).Single();
+            var p = ArendaAdapter.GetPlati(-1, -1, soc.ID).Single(x => x.Contract.NrContract == "1");
             Assert.Equal(new object[] { "1", "Popescu", 300m, null }, new object[] { p.Contract.NrContract, p.Contract.Arendator.Nume, p.Valoare, p.Produs });
             ArendaAdapter.DeletePlata(p);
-            Assert.Empty(ArendaAdapter.GetPlati(-1, -1, -1));
+            Assert.Equal(new[] { "2" }, ArendaAdapter.GetPlati(-1, -1, -1).Select(x => x.Contract.NrContract));
         }
     }
 }

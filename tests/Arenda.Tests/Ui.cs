@@ -173,3 +173,33 @@ namespace Arenda.Tests
         }
     }
 }
+
+namespace Arenda.Tests
+{
+    public static class UiFolders
+    {
+        /// <summary>Answers the next folder dialog with this folder, or cancels it when the path is null.</summary>
+        public static void AnswerFolder(string path)
+        {
+            Ui.Answer(f => f.Text == "Browse For Folder", f =>
+            {
+                if (path == null) { Ui.Click(f, "Cancel"); return; }
+                // Mono's folder tree selects only folders under its root, so the dialog's own path is set, as OK would.
+                var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                dialog.SelectedPath = path;
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        /// <summary>The texts of a Word document's body, one after the other.</summary>
+        public static string DocxText(string path)
+        {
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(path))
+            using (var stream = zip.GetEntry("word/document.xml").Open())
+            {
+                var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
+                return string.Concat(System.Xml.Linq.XDocument.Load(stream).Descendants(w + "t").Select(t => t.Value));
+            }
+        }
+    }
+}

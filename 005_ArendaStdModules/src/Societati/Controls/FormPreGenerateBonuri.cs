@@ -193,7 +193,7 @@ namespace Arenda.StdModules.Societati.Controls
                                                          .Replace("{CantCuv}", productName != null ? o3.Cantitate.ToString("f2") : o3.Valoare.ToString("f2") + " RON")
                                                          .Replace("{CantElib}", string.Empty)
                                                          .Replace("{CantRest}", string.Empty)
-                                                         .Replace("{NrSaci}", productName != null ? (o3.Cantitate / tbSaci.Value).ToString("f2") : "-");
+                                                         .Replace("{NrSaci}", productName != null && tbSaci.Value != 0 ? (o3.Cantitate / tbSaci.Value).ToString("f2") : "-");
                         }
 
                         prevRow = prevRow1;
