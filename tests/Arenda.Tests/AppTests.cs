@@ -137,6 +137,26 @@ namespace Arenda.Tests
             });
         }
 
+        [Fact]
+        public void WindowSizeAndSplittersAreKeptAcrossARestart()
+        {
+            new Societate { Nume = "Agro SRL" }.Save();
+            Ui.Run(() =>
+            {
+                var main = StartMain();
+                Ui.All<SplitContainer>(main).First().SplitterDistance = 280;
+                // The user then drags the window's border: the splitters are recorded as the resize begins.
+                typeof(Form).GetMethod("OnResizeBegin", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { EventArgs.Empty });
+                main.Size = new System.Drawing.Size(1010, 760);
+                main.Close();
+
+                main = StartMain();
+                Assert.Equal(new System.Drawing.Size(1010, 760), main.Size);
+                Assert.Equal(280, Ui.All<SplitContainer>(main).First().SplitterDistance);
+                main.Close();
+            });
+        }
+
         internal static Arenda.Library.Modules.ModuleLoader ModuleLoaderOf()
         {
             return Arenda.Library.GlobalObjects.Get<Arenda.Library.Modules.ModuleLoader>();
