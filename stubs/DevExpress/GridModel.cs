@@ -218,7 +218,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }
         public bool IsGetData { get; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Value { get; set; }
     }
 

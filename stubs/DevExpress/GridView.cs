@@ -348,9 +348,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>The rows of a column shown in this view: group and filter rows left out.</summary>
-        internal IEnumerable<GridColumn> VisibleColumns { get { return LayoutColumns(); } }
-
         internal virtual List<GridColumn> LayoutColumns()
         {
             return columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();

@@ -274,8 +274,6 @@ namespace DevExpress.XtraPrinting
         /// <summary>The number of pages previewed.</summary>
         public int PageCount { get { return images.Count; } }
 
-        public IList<Bitmap> Pages { get { return images; } }
-
         private void Print()
         {
             try
