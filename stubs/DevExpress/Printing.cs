@@ -1,8 +1,13 @@
-// Stand-in for DevExpress XtraPrinting (a commercial suite, not served by any registry): the print link of a grid
-// and its page header and footer, with only the members the program uses.
+// Stand-in for DevExpress XtraPrinting (a commercial suite, not served by any registry): the print link of a grid,
+// its page header and footer, and the print preview, with only the members the program uses.
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraPrinting
@@ -53,7 +58,7 @@ namespace DevExpress.XtraPrinting
     }
 
     /// <summary>Prints the main view of the GridControl given to SetDataObject.</summary>
-    public partial class PrintableComponentLink
+    public class PrintableComponentLink
     {
         private object component;
 
@@ -65,20 +70,7 @@ namespace DevExpress.XtraPrinting
         public PageHeaderFooter PageHeaderFooter { get; set; }
 
         public void SetDataObject(object data) { component = data; }
-    }
-}
 
-namespace DevExpress.XtraPrinting
-{
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Windows.Forms;
-    using DevExpress.XtraGrid;
-    using DevExpress.XtraGrid.Views.Grid;
-
-    public partial class PrintableComponentLink
-    {
         /// <summary>Opens a print preview of the grid's main view as it is shown, on A4 pages, from which it prints.</summary>
         public void ShowPreview()
         {
