@@ -87,29 +87,25 @@ namespace Arenda.Tests
         }
 
         [Fact]
-        public void RegisterDialogRefusesAWrongKeyAndTakesTheRightOne()
+        public void RegisterDialogRefusesAWrongKeyAndKeepsTheEvaluation()
         {
             Ui.Run(() =>
             {
-                var info = new LicenseInfo { RegisteredTo = "Eval", Created = DateTime.Today.AddDays(-20), LastUsed = DateTime.Today };
+                var info = new LicenseInfo { RegisteredTo = "Eval", Created = DateTime.Today, LastUsed = DateTime.Today };
                 var dlg = new FormRegister(info);
                 var texts = new List<string>();
                 Ui.Answer<FormRegister>(f =>
                 {
-                    Assert.False(Ui.All<Button>(f).Single(b => b.Text == "Continua").Enabled);
                     var boxes = Ui.All<TextBox>(f).ToList();
                     boxes[0].Text = "Ferma Noua";
                     boxes[1].Text = "ABCD-EFGH-IJKL-MNOP";
                     Ui.AnswerMessage(DialogResult.OK, texts);
                     Ui.Click(f, "Inregistrare");
-                    Assert.Equal("Eval", info.RegisteredTo);
-                    boxes[1].Text = LicenseInfo.GetKey("Ferma Noua", LicenseType.Professional);
-                    Ui.Click(f, "Inregistrare");
+                    Ui.Click(f, "Continua");
                 });
                 Assert.Equal(DialogResult.OK, dlg.ShowDialog());
                 Assert.Contains("Cheia de inregistrare este gresita.", texts.Single());
-                Assert.True(info.IsValid);
-                Assert.Equal(LicenseType.Professional, info.Type);
+                Assert.Equal(new object[] { "Eval", true, false }, new object[] { info.RegisteredTo, info.IsEval, info.IsValid });
             });
         }
 

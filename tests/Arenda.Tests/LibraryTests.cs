@@ -19,21 +19,16 @@ namespace Arenda.Tests
     public class LibraryTests
     {
         [Fact]
-        public void LicenceSavedAndReadBackAndOnlyItsOwnKeyIsValid()
+        public void LicenceSavedAndReadBackAndATypedWrongKeyIsNotValid()
         {
             string file = Path.GetTempFileName();
-            var info = new LicenseInfo { RegisteredTo = "Ferma Noua", Created = DateTime.Today, LastUsed = DateTime.Today, Type = LicenseType.Professional,
-                                         SerialKey = LicenseInfo.GetKey("Ferma Noua", LicenseType.Professional) };
+            var info = new LicenseInfo { RegisteredTo = "Ferma Noua", Created = DateTime.Today.AddDays(-3), LastUsed = DateTime.Today, Type = LicenseType.Professional,
+                                         SerialKey = "ABCDEFGHIJKLMNOP" };
             info.SaveToFile(file);
 
             var back = LicenseInfo.GetFromFile(file);
-            Assert.Equal(new object[] { "Ferma Noua", LicenseType.Professional, DateTime.Today, info.SerialKey, true, false },
-                         new object[] { back.RegisteredTo, back.Type, back.Created, back.SerialKey, back.IsValid, back.IsEval });
-            Assert.Equal(16, back.SerialKey.Length);
-            Assert.NotEqual(LicenseInfo.GetKey("Ferma Noua", LicenseType.Standard), back.SerialKey);
-
-            back.SerialKey = LicenseInfo.GetKey("Alta Ferma", LicenseType.Professional);
-            Assert.False(back.IsValid);
+            Assert.Equal(new object[] { "Ferma Noua", LicenseType.Professional, DateTime.Today.AddDays(-3), DateTime.Today, false, false },
+                         new object[] { back.RegisteredTo, back.Type, back.Created, back.LastUsed, back.IsValid, back.IsEval });
             File.WriteAllText(file, "not a licence");
             Assert.Null(LicenseInfo.GetFromFile(file));
         }

@@ -82,6 +82,27 @@ namespace Arenda.Tests
         }
 
         [Fact]
+        public void ProductPricedForTwoYearsLeavesNoRowWhenDeletedWithTheDeleteKey()
+        {
+            Ui.Run(() =>
+            {
+                var main = AppTests.StartMain();
+                AppTests.Pane(main).SelectNavigationPage("MODULE_PRODUSE");
+                var grid = ((ViewProduse)AppTests.ModuleLoaderOf().GetModule<ModuleProduse>().ModView).Grid;
+                SaveProduct(main, "Adauga", "Grau", 0.95m, Year);
+                SaveProduct(main, "Modifica", "Grau", 0.85m, Year - 1);
+                Assert.Equal(2, grid.RowCount);
+
+                grid.FocusedRowHandle = Rows(grid, "An").FindIndex(r => (int?)r[0] == Year);
+                Ui.AnswerMessage(DialogResult.Yes);
+                UiKeys.Press(grid.GridControl, Keys.Delete);
+                Assert.Empty(ArendaAdapter.GetProduse());
+                Assert.Equal(0, grid.RowCount);
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void TownHallsListedWithTotalsDuplicateRefusedAndDeleted()
         {
             Ui.Run(() =>

@@ -113,10 +113,10 @@ namespace Arenda.StdModules.Produse
                 "Continuam ?", "Atentie", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 ArendaAdapter.DeleteProdus(p);
-                // Removes the same instance from the list bound in Init, so the grid drops the row
-                // without a reload; RefreshDataSource then redraws it. The database delete runs
-                // first, so a failure there leaves the list untouched.
-                dataSource.Remove(p);
+                // Removes every row of the product (one a year priced) from the list bound in Init,
+                // so the grid drops them without a reload; RefreshDataSource then redraws it. The
+                // database delete runs first, so a failure there leaves the list untouched.
+                dataSource.RemoveAll(x => x.ID == p.ID);
                 View.Grid.GridControl.RefreshDataSource();
                 Logger.Log("Produsul '" + p.Nume + "' a fost sters.");
             }
