@@ -1,9 +1,10 @@
 // Stand-in for DevExpress XtraGrid's GridControl, GridView and BandedGridView (a commercial suite, not served by any
 // registry), on a plain Windows Forms DataGridView in virtual mode. The view binds to a list (or a BindingSource),
 // shows its visible columns in order with their captions and display formats, filters (auto-filter row), sorts
-// (SortInfo, header clicks), groups by the first SortInfo column when GroupCount is 1, sums (footer and group rows),
-// computes unbound columns (CustomUnboundColumnData, one UnboundExpression form), edits in place, and shows the
-// detail rows of the focused master row under it. Row handles follow the shown order of the data rows; group rows
+// (SortInfo, header clicks), groups by the first SortInfo column when GroupCount is 1 or by a column header dropped on
+// the group panel, sums (footer and group rows), computes unbound columns (CustomUnboundColumnData, one
+// UnboundExpression form), edits in place, strikes out cells whose style font says so, and shows the detail rows of the
+// focused master row under it. Row handles follow the shown order of the data rows; group rows
 // have negative handles. Only the members the program uses are here.
 using System;
 using System.Collections;
@@ -230,6 +231,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int expanded = GridControl.InvalidRowHandle;
         private GridControl host;
         private bool syncing;
+        private GridColumn grouped;
+        private GridColumn dragged;
 
         public GridView()
         {
@@ -286,6 +289,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var sortKeys = new List<GridColumnSortInfo>(SortInfo);
             if (userSort != null) sortKeys.Insert(Math.Min(GroupCount, sortKeys.Count), userSort);
+            if (grouped != null) sortKeys.Insert(0, new GridColumnSortInfo(grouped, ColumnSortOrder.Ascending));
             var indices = Enumerable.Range(0, list.Count).Where(Passes).ToList();
             indices.Sort((a, b) =>
             {
@@ -325,7 +329,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             return true;
         }
 
-        private GridColumn GroupColumn { get { return GroupCount > 0 && SortInfo.Count > 0 ? SortInfo[0].Column : null; } }
+        /// <summary>The column dropped on the group panel, else the preset one (GroupCount 1: the first SortInfo column).</summary>
+        private GridColumn GroupColumn { get { return grouped ?? (GroupCount > 0 && SortInfo.Count > 0 ? SortInfo[0].Column : null); } }
+
+        /// <summary>Groups by a column dropped on the group panel, or, given null, ungroups (the preset grouping too).</summary>
+        private void GroupBy(GridColumn col)
+        {
+            if (col != null && (!OptionsCustomization.AllowGroup || col.OptionsColumn.AllowGroup == DevExpress.Utils.DefaultBoolean.False)) return;
+            if (col == null && grouped == null) GroupCount = 0;
+            grouped = col;
+            RefreshData();
+        }
 
         private void BuildShown()
         {
@@ -479,7 +493,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             return info;
         }
 
-        /// <summary>Sizes each column to its caption and the texts of at most BestFitMaxRowCount rows.</summary>
+        /// <summary>
+        /// Sizes each column to its caption, its footer text and the texts of at most BestFitMaxRowCount rows; a column is
+        /// kept at least as wide as its footer text, so the footer's totals read whole (the table scrolls when they don't fit).
+        /// </summary>
         public void BestFitColumns()
         {
             if (host == null) return;
@@ -492,7 +509,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!col.IsMemo)
                     for (int h = 0; h < rows; h++)
                         width = Math.Max(width, TextRenderer.MeasureText(DisplayText(order[h], col), font).Width + 10);
-                dc.FillWeight = Math.Min(Math.Max(width, 30), 400);
+                int footer = OptionsView.ShowFooter ? TextRenderer.MeasureText(FooterText(col), font).Width + 10 : 0;
+                dc.FillWeight = Math.Min(Math.Max(Math.Max(width, footer), 30), 400);
+                dc.MinimumWidth = Math.Max(footer, 30);
             }
         }
 
@@ -558,6 +577,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.CellValuePushed += (s, e) => Push(e.RowIndex, e.ColumnIndex, e.Value);
             t.CellFormatting += CellFormatting;
             t.RowPostPaint += RowPostPaint;
+            t.CellPainting += StrikeOut;
             t.CellBeginEdit += (s, e) => e.Cancel = !CanEdit(e.RowIndex, e.ColumnIndex);
             t.CurrentCellChanged += (s, e) =>
             {
@@ -570,12 +590,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.MouseDown += (s, e) =>
             {
                 var hit = t.HitTest(e.X, e.Y);
+                dragged = e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader ? (GridColumn)t.Columns[hit.ColumnIndex].Tag : null;
                 if (e.Button == MouseButtons.Right && hit.RowIndex >= 0 && hit.RowIndex < shown.Count && shown[hit.RowIndex].IsData)
                     Focus(shown[hit.RowIndex].Handle, true);
                 var p = grid.PointToClient(t.PointToScreen(e.Location));
                 if (MouseDown != null) MouseDown(this, new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta));
             };
             t.ColumnHeaderMouseClick += (s, e) => SortBy((GridColumn)t.Columns[e.ColumnIndex].Tag);
+            // A column header let go over the group panel groups by it; the panel's name let go over the headers ungroups.
+            t.MouseUp += (s, e) =>
+            {
+                var col = dragged;
+                dragged = null;
+                if (col != null && grid.GroupPanel.Visible && grid.GroupPanel.ClientRectangle.Contains(grid.GroupPanel.PointToClient(t.PointToScreen(e.Location)))) GroupBy(col);
+            };
+            grid.GroupPanel.MouseUp += (s, e) =>
+            {
+                var p = t.PointToClient(grid.GroupPanel.PointToScreen(e.Location));
+                if (GroupColumn != null && t.HitTest(p.X, p.Y).Type == DataGridViewHitTestType.ColumnHeader) GroupBy(null);
+            };
             t.ColumnWidthChanged += (s, e) => { grid.BandStrip.Invalidate(); grid.Footer.Invalidate(); };
             t.Scroll += (s, e) => { grid.BandStrip.Invalidate(); grid.Footer.Invalidate(); };
             grid.BandStrip.Paint += (s, e) => PaintBands(e.Graphics);
@@ -615,7 +648,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (shown[row].IsFilter)
             {
                 filters[col] = Convert.ToString(value);
-                RefreshData();
+                // The table is still committing this edit: the rows are read again once it is done.
+                host.Table.BeginInvoke((Action)RefreshData);
                 return;
             }
             object typed = value;
@@ -639,6 +673,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             var appearance = new DevExpress.Utils.AppearanceObject { Font = col.AppearanceCell.Font ?? host.Table.Font };
             if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(row.Handle, col, appearance));
             if (appearance.Font != null) e.CellStyle.Font = appearance.Font;
+        }
+
+        /// <summary>Mono's DataGridView draws a Strikeout font plain: after such a cell paints, a line goes through its text.</summary>
+        private void StrikeOut(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var text = e.FormattedValue as string;
+            if (e.RowIndex < 0 || e.CellStyle.Font == null || !e.CellStyle.Font.Strikeout || string.IsNullOrEmpty(text)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            int width = Math.Min(TextRenderer.MeasureText(text, e.CellStyle.Font).Width, e.CellBounds.Width - 4);
+            int x = e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight ? e.CellBounds.Right - width - 2
+                  : e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter ? e.CellBounds.X + (e.CellBounds.Width - width) / 2 : e.CellBounds.X + 2;
+            int y = e.CellBounds.Y + e.CellBounds.Height / 2;
+            var color = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            using (var pen = new Pen(color)) e.Graphics.DrawLine(pen, x, y, x + width, y);
+            e.Handled = true;
         }
 
         private void RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -675,6 +724,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (host == null || host.MainView != this) return;
             var t = host.Table;
+            int filterCell = OptionsView.ShowAutoFilterRow && t.CurrentCell != null && t.CurrentCell.RowIndex == 0 ? t.CurrentCell.ColumnIndex : -1;
             syncing = true;
             try
             {
@@ -711,7 +761,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 t.Invalidate();
             }
             finally { syncing = false; }
-            SelectShown();
+            if (filterCell >= 0 && filterCell < t.ColumnCount && t.RowCount > 0) t.CurrentCell = t.Rows[0].Cells[filterCell];
+            else SelectShown();
         }
 
         private IEnumerable<Tuple<GridColumn, Rectangle>> ColumnRects(int height)
