@@ -4,8 +4,8 @@
 // (SortInfo, header clicks), groups by the first SortInfo column when GroupCount is 1 or by a column header dropped on
 // the group panel, sums (footer and group rows), computes unbound columns (CustomUnboundColumnData, one
 // UnboundExpression form), edits in place, strikes out cells whose style font says so, and shows the detail rows of the
-// focused master row under it. Row handles follow the shown order of the data rows; group rows
-// have negative handles. Only the members the program uses are here.
+// focused master row under it. Row handles follow the shown order of the data rows; group rows have negative handles.
+// Only the members the program uses are here.
 using System;
 using System.Collections;
 using System.Collections.Generic;
