@@ -235,14 +235,16 @@ namespace Arenda.NET
 		void MainForm_DataSourceRefresh(object sender, EventArgs e)
 		{
 			// A new list is built rather than changing the old one, so the combo sees a fresh data
-			// source and rebinds.
+			// source and rebinds. Rebinding selects its first entry, so the chosen company's ID is
+			// kept from before.
+			int selectedID = SelectedCompany.ID;
 			dsSocietati = new List<Societate>();
 			dsSocietati.Add(new Societate { ID = -1, Nume = "-= Toate societatile =-" });
 			dsSocietati.AddRange(Arenda.Data.Adapters.ArendaAdapter.GetSocietati(License.Type == LicenseType.Professional));
 			cbSoc.ComboBox.DataSource = dsSocietati;
-			// First() throws if the selected company no longer exists in the reloaded list; the -1
-			// entry is always present, so "all companies" always matches.
-			cbSoc.ComboBox.SelectedItem = dsSocietati.First(s => s.ID == SelectedCompany.ID);
+			// A company no longer in the reloaded list falls back to the -1 entry, "all companies",
+			// which is always present.
+			cbSoc.ComboBox.SelectedItem = dsSocietati.FirstOrDefault(s => s.ID == selectedID) ?? dsSocietati[0];
 		}
 
 		void log_MessageLogged(object sender, EventArgs e)

@@ -4,8 +4,9 @@
 // (SortInfo, header clicks), groups by the first SortInfo column when GroupCount is 1 or by a column header dropped on
 // the group panel, sums (footer and group rows), computes unbound columns (CustomUnboundColumnData, one
 // UnboundExpression form), edits in place, strikes out cells whose style font says so, and shows the detail rows of the
-// focused master row under it. Row handles follow the shown order of the data rows; group rows have negative handles.
-// Only the members the program uses are here.
+// focused master row under it. Row handles follow the shown order of the data rows; group rows have negative handles,
+// and a hit on a filter row cell is a row cell with the auto-filter row's handle. Only the members the program uses
+// are here.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -487,8 +488,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var row = shown[hit.RowIndex];
                 info.RowHandle = row.IsDetail ? GridControl.InvalidRowHandle : row.Handle;
-                info.InRow = row.IsData || row.IsGroup;
-                info.InRowCell = row.IsData && hit.Type == DataGridViewHitTestType.Cell;
+                info.InRow = row.IsData || row.IsGroup || row.IsFilter;
+                info.InRowCell = (row.IsData || row.IsFilter) && hit.Type == DataGridViewHitTestType.Cell;
             }
             return info;
         }

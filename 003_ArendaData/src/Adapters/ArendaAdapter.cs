@@ -574,7 +574,7 @@ namespace Arenda.Data.Adapters
                         Valoare = decimal.Parse(p.Attribute("pl_val").Value, CultureInfo.InvariantCulture),
                         Factura = p.Attribute("pl_factura").Value,
                         Data = DateTime.Parse(p.Attribute("pl_data").Value, CultureInfo.InvariantCulture),
-                        DataIntroducere = DateTime.Parse(p.Attribute("pl_data_intro").Value),
+                        DataIntroducere = DateTime.Parse(p.Attribute("pl_data_intro").Value, CultureInfo.InvariantCulture),
                         Deleted = false,
                         Produs = p.Attribute("prod_id_fk") != null ? new Produs
                         {

@@ -36,10 +36,9 @@ namespace Arenda.Library.Common
             {
                 if (item.Control is TextBox)
                 {
-                    // Multiline lets ^ and $ match at each line break, so ^\d+$ passes for the
-                    // text "abc\n12" because its second line matches; an unanchored pattern passes
-                    // on any matching substring.
-                    if (!Regex.Match((item.Control as TextBox).Text, item.Regex, RegexOptions.Multiline).Success)
+                    // ^ and $ match at the start and end of the whole text, so ^\d+$ fails for the
+                    // text "abc\n12"; an unanchored pattern passes on any matching substring.
+                    if (!Regex.Match((item.Control as TextBox).Text, item.Regex).Success)
                     {
                         sb.Append(item.Key).Append("\n");
                     }

@@ -120,7 +120,8 @@ namespace Arenda.StdModules.Arendatori
             {
                 FormEditArendatori fea = new FormEditArendatori(a);
                 fea.Save += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
-                fea.ShowDialog();     
+                fea.ShowDialog();
+                fea.Dispose();     
             }
         }
 
@@ -143,6 +144,8 @@ namespace Arenda.StdModules.Arendatori
             ModuleView.SetDataSource(bs);
             IsInit = true;
 
+            while (CmdPanel.ColumnsBox.Controls.Count > 0)
+                CmdPanel.ColumnsBox.Controls[0].Dispose();
             int counter = 0;
             foreach (GridColumn gc in View.Grid.Columns)           
             {

@@ -219,9 +219,10 @@ namespace Arenda.StdModules.Arendatori {
 
         private void ViewArendatori_ParentChanged(object sender, EventArgs e) {
             // Runs whenever the control is attached to or detached from a parent, so the host is
-            // told the focused lessor again after re-hosting. A negative focused row handle (no
-            // row, or a group row) is reported as a null selection.
-            if (this.dataSource == null && this.Parent == null) { return; }
+            // told the focused lessor again after re-hosting; without a list there is nothing to
+            // report. A negative focused row handle (no row, or a group row) is reported as a null
+            // selection.
+            if (this.dataSource == null) { return; }
             var selected = this.gridViewAren.FocusedRowHandle < 0 ? null :
                    this.dataSource.FirstOrDefault(t => t.ID == (int)this.gridViewAren.GetRowCellValue(this.gridViewAren.FocusedRowHandle, "ID"));
 
@@ -266,7 +267,7 @@ namespace Arenda.StdModules.Arendatori {
             GridHitInfo hit = gridViewAren.CalcHitInfo(this.gridAren.PointToClient(Cursor.Position));
             // Only double-clicks on a data cell count as edit; headers, the filter row and empty
             // space are ignored.
-            if (hit.IsValid && hit.InRowCell) {
+            if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0) {
                 Arenda.Data.BusinessObjects.Arendator cast = this.dataSource.FirstOrDefault(t => (int)t.ID == (int)gridViewAren.GetRowCellValue(hit.RowHandle, gridViewAren.Columns["ID"]));
                 if (cr != null) {
                     cr(this, new ItemCommandEventArgs(cast, "EDIT"));

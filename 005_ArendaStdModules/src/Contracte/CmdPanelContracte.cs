@@ -64,13 +64,13 @@ namespace Arenda.StdModules.Contracte
 			try
 			{
 				// The filter definitions come from an embedded XML resource. If it cannot be read,
-				// both filter checkboxes are disabled, so their handlers never run against a null
-				// filters.
+				// both filter checkboxes and the display radio buttons are disabled, so their
+				// handlers never run against a null filters.
 				var assembly = System.Reflection.Assembly.GetAssembly(typeof(CmdPanelContracte));
 				var resourceStream = assembly.GetManifestResourceStream(typeof(CmdPanelContracte).Namespace + @".Resources.filters.xml");
 
-				var sReader = new System.IO.StreamReader(resourceStream);
-				filters = XElement.Parse(sReader.ReadToEnd());
+				using (var sReader = new System.IO.StreamReader(resourceStream))
+					filters = XElement.Parse(sReader.ReadToEnd());
 			}
 			catch (Exception exc)
 			{
@@ -79,6 +79,7 @@ namespace Arenda.StdModules.Contracte
 
 				cbOblFilter.Enabled = false;
 				cbOblScadenteFilter.Enabled = false;
+				rbOblDetaliat.Enabled = rbOblValori.Enabled = rbOblNoShow.Enabled = false;
 			}
 			
 		}

@@ -135,7 +135,9 @@ namespace Arenda.StdModules.Contracte
 
 			base.IsInit = true;
 
-			// create checkboxes for each column 
+			// create checkboxes for each column, in place of those of an earlier call
+			while (CmdPanel.ColumnsBox.Controls.Count > 0)
+				CmdPanel.ColumnsBox.Controls[0].Dispose();
 			int cIndex = 0;
 			// Columns tagged "noshow" get no checkbox and cannot be toggled by the user.
 			CheckBox cb; 
@@ -146,8 +148,8 @@ namespace Arenda.StdModules.Contracte
 					cb.Text = col.OwnerBand.Caption + " - " + col.Caption;
 					cb.Checked = col.Visible;
 					cb.AutoSize = true;
-					// Each call adds new checkboxes without removing earlier ones, and Init runs
-					// again on refresh, filter and company change.
+					// Init runs again on refresh, filter and company change, and each call
+					// replaces the checkboxes.
 					cb.Location = new Point(7, 20 * (++cIndex));
 					cb.Tag = col;
 					cb.CheckedChanged += new EventHandler(cb_CheckedChanged);
@@ -244,6 +246,7 @@ namespace Arenda.StdModules.Contracte
 		{
 			FormPreGenerateBon frmPreGenerateDoc = new FormPreGenerateBon(con);
 			frmPreGenerateDoc.ShowDialog();
+			frmPreGenerateDoc.Dispose();
 		}
 
 
@@ -251,12 +254,14 @@ namespace Arenda.StdModules.Contracte
 		{
 			FormPreGenerateFisa frmPreGenerateDoc = new FormPreGenerateFisa(con);
 			frmPreGenerateDoc.ShowDialog();
+			frmPreGenerateDoc.Dispose();
 		}
 
         private void GenerateTabelNominal()
         {
             FormPreGenerateFEADR frmPreGenerateTabel = new FormPreGenerateFEADR();
             frmPreGenerateTabel.ShowDialog();
+            frmPreGenerateTabel.Dispose();
         }
 	}
 }

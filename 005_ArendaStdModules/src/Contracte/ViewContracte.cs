@@ -74,7 +74,7 @@ namespace Arenda.StdModules.Contracte
         {
             // Skips the very first attach, before any data is set; once data exists, moving the
             // control in or out of its parent re-sends the current selection.
-            if (dataSource == null && this.Parent == null)
+            if (dataSource == null)
                 return;
 
             // A negative handle (group row or no focus) sends null, so the host must accept a
@@ -129,7 +129,7 @@ namespace Arenda.StdModules.Contracte
         void gridViewContracte_DoubleClick(object sender, EventArgs e)
         {
             GridHitInfo info = gridViewContracte.CalcHitInfo(gridContracte.PointToClient(System.Windows.Forms.Cursor.Position));
-            if (info.IsValid && info.InRowCell)
+            if (info.IsValid && info.InRowCell && info.RowHandle >= 0)
             {
                 Contract c = dataSource[gridViewContracte.GetDataSourceRowIndex(info.RowHandle)];
                 if (ItemCommand != null)

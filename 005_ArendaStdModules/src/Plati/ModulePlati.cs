@@ -125,6 +125,7 @@ namespace Arenda.StdModules.Plati
                 {
                     contract = ArendaAdapter.GetContract(f.SelectedID, DateTime.Today.Year);
                 }
+                f.Dispose();
             }
             
             if (contract != null)

@@ -73,7 +73,7 @@ namespace Arenda.StdModules.Plati
         {
             // Sends the focused payment, or null when no data row is focused, so the coordinator
             // learns the selection when the view is attached or detached.
-            if (dataSource != null || this.Parent == null)
+            if (dataSource != null)
             {
                 // Row handles follow sorting, filtering and grouping, and group rows get negative
                 // handles, so the handle is mapped back to a list index first.
@@ -86,7 +86,7 @@ namespace Arenda.StdModules.Plati
 
         private void gridViewPlati_KeyDown(object sender, KeyEventArgs e)
         {
-            if (this.gridViewPlati.FocusedRowHandle >= 0)
+            if (this.gridViewPlati.FocusedRowHandle >= 0 && dataSource != null)
             {
                 int[] selectedRows = this.gridViewPlati.GetSelectedRows();
                 Data.BusinessObjects.Plata selected = null;
@@ -114,9 +114,9 @@ namespace Arenda.StdModules.Plati
         private void gridViewPlati_DoubleClick(object sender, EventArgs e)
         {
             // The cursor is converted to grid coordinates for the hit test, so double-clicks on
-            // headers, the footer or empty space raise nothing.
+            // headers, the footer, the filter row or empty space raise nothing.
             GridHitInfo hit = this.gridViewPlati.CalcHitInfo(this.gridPlati.PointToClient(Cursor.Position));
-            if (hit.IsValid && hit.InRowCell)
+            if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0 && dataSource != null)
             {
                 Arenda.Data.BusinessObjects.Plata p = dataSource[this.gridViewPlati.GetDataSourceRowIndex(hit.RowHandle)];
                 if (this.itemCmd != null)

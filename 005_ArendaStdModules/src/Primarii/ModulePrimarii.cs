@@ -96,6 +96,7 @@ namespace Arenda.StdModules.Primarii
                 // commands such as a refresh on this module.
                 f.Save += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
                 f.ShowDialog();
+                f.Dispose();
             }
         }
 
@@ -118,7 +119,7 @@ namespace Arenda.StdModules.Primarii
 
         /// <summary>
         /// Reloads the list for the selected company and rebuilds the column checkboxes; each call
-        /// adds a fresh checkbox per eligible column to ColumnsBox.
+        /// replaces ColumnsBox's checkboxes with a fresh one per eligible column.
         /// </summary>
         public override void Init()
         {
@@ -129,6 +130,8 @@ namespace Arenda.StdModules.Primarii
             ModuleView.SetDataSource(bs);
             IsInit = true;
 
+            while (CmdPanel.ColumnsBox.Controls.Count > 0)
+                CmdPanel.ColumnsBox.Controls[0].Dispose();
             int i = 0;
             foreach(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn col in View.Grid.Columns)
             {
@@ -179,12 +182,14 @@ namespace Arenda.StdModules.Primarii
         {
             Controls.FormPreGenerateBonuri f = new Arenda.StdModules.Primarii.Controls.FormPreGenerateBonuri(prim);
             f.ShowDialog();
+            f.Dispose();
         }
 
         void GenerateFiseArendatori(Primarie prim)
         {
             Controls.FormPreGenerateFise f = new Arenda.StdModules.Primarii.Controls.FormPreGenerateFise(prim);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }

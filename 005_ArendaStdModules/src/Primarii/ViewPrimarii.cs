@@ -48,10 +48,9 @@ namespace Arenda.StdModules.Primarii
 
 		void ViewPrimarii_ParentChanged(object sender, EventArgs e)
 		{
-			// Returns only while the control has a parent and no data has been set. When the
-			// control is removed (Parent null), it falls through and reports the focused row as
-			// SELECT.
-			if (dataSource == null && Parent != null)
+			// Returns while no data has been set. Once it has, attaching or removing the control
+			// reports the focused row as SELECT.
+			if (dataSource == null)
 				return;
 
 			// A negative focused row handle means no data row is focused, and the host then
@@ -111,7 +110,7 @@ namespace Arenda.StdModules.Primarii
 		void gridViewProduse_DoubleClick(object sender, EventArgs e)
 		{
 			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit = bandedGridViewPrimarii.CalcHitInfo(gridPrimarii.PointToClient(Cursor.Position));
-			if (hit.IsValid && hit.InRowCell)
+			if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0)
 			{
 				// Only a double-click on a data cell raises EDIT. Clicks on headers, footers or
 				// empty space are ignored.

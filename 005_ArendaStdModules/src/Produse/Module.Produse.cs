@@ -102,6 +102,7 @@ namespace Arenda.StdModules.Produse
                 // panel, so a save can, for example, trigger REFRESH and reload the list.
                 form.Save += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
                 form.ShowDialog();
+                form.Dispose();
             }
         }
 

@@ -65,7 +65,7 @@ namespace Arenda.StdModules.Produse
         /// </summary>
         private void ViewProduse_ParentChanged(object sender, EventArgs e)
         {
-            if (this.dataSource == null && this.Parent != null)
+            if (this.dataSource == null)
             {
                 return;
             }
@@ -117,9 +117,10 @@ namespace Arenda.StdModules.Produse
         void gridViewProduse_DoubleClick(object sender, EventArgs e)
         {
             // Converts the cursor position to grid coordinates, so only a double-click on a data
-            // cell raises EDIT. Double-clicks on headers, group rows or empty space are ignored.
+            // cell raises EDIT. Double-clicks on headers, group rows, the filter row or empty
+            // space are ignored.
             GridHitInfo hit = gridViewProduse.CalcHitInfo(gridProduse.PointToClient(Cursor.Position));
-            if (hit.IsValid && hit.InRowCell)
+            if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0)
             {
                 var item = this.dataSource.FirstOrDefault(t => t.ParamID == (int)gridViewProduse.GetRowCellValue(hit.RowHandle, gridViewProduse.Columns["ParamID"]));
                 if (this.itemCommand != null)

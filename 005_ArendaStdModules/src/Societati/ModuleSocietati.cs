@@ -134,6 +134,7 @@ namespace Arenda.StdModules.Societati
                 if (frm.ShowDialog() == DialogResult.OK)
                     if (this.DataSourceRefresh != null)
                         this.DataSourceRefresh(this, EventArgs.Empty);
+                frm.Dispose();
             }
         }
 
@@ -170,9 +171,11 @@ namespace Arenda.StdModules.Societati
 
             this.IsInit = true;
 
+            while (this.CmdPanel.ColumnsBox.Controls.Count > 0)
+                this.CmdPanel.ColumnsBox.Controls[0].Dispose();
             int afisate = 0;
-            // Each call adds a new checkbox for every column, and checkboxes from earlier calls
-            // are never removed. Columns tagged "noshow" get no checkbox.
+            // Each call replaces the checkboxes of earlier calls with a new one for every column.
+            // Columns tagged "noshow" get no checkbox.
             foreach (BandedGridColumn col in View.Grid.Columns)
             {
                 if (col.Tag != "noshow")
@@ -224,6 +227,7 @@ namespace Arenda.StdModules.Societati
             FormPreGenerateBonuri frm = new FormPreGenerateBonuri(soc);
 
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void GenerateFiseArendatori(Societate soc)
@@ -231,6 +235,7 @@ namespace Arenda.StdModules.Societati
             FormPreGenerateFise frm = new FormPreGenerateFise(soc);
 
             frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }

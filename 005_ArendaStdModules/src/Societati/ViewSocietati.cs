@@ -47,10 +47,9 @@ namespace Arenda.StdModules.Societati
 
         void ViewSocietati_ParentChanged(object sender, EventArgs e)
         {
-            // A parent is being set before SetDataSource has run, so there is nothing to report
-            // yet. When the control is removed (Parent null), the handler goes on and reports the
-            // focused company, or null when no row is focused.
-            if (dataSource == null && Parent != null) //it probaby means that the new User control content is being set
+            // Before SetDataSource has run there is nothing to report. Once it has, attaching or
+            // removing the control reports the focused company, or null when no row is focused.
+            if (dataSource == null) //it probaby means that the new User control content is being set
                 return;
 
             // Rows are matched back to the list by ID read from the hidden ID column, so the grid
@@ -109,9 +108,9 @@ namespace Arenda.StdModules.Societati
 		void bandedGridViewSocietati_DoubleClick(object sender, EventArgs e)
 		{
 			// Hit-testing uses the cursor position so double clicks on headers, footers or empty
-			// space do not raise EDIT.
+			// space, group rows or the filter row do not raise EDIT.
 			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit = bandedGridViewSocietati.CalcHitInfo(gridSocietati.PointToClient(Cursor.Position));
-			if (hit.IsValid && hit.InRow)
+			if (hit.IsValid && hit.InRow && hit.RowHandle >= 0)
 			{
 				Societate selektat = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewSocietati.GetRowCellValue(hit.RowHandle, "ID"));
 				if (itemCommandHandler != null)

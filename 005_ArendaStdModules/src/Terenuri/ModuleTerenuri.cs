@@ -122,6 +122,7 @@ namespace Arenda.StdModules.Terenuri
                 FormEditTeren fet = new FormEditTeren(t);
                 fet.Save += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
                 fet.ShowDialog();
+                fet.Dispose();
             }
         }
 
@@ -144,6 +145,8 @@ namespace Arenda.StdModules.Terenuri
             ModuleView.SetDataSource(bs);
             IsInit = true;
 
+            while (CmdPanel.ColumnsBox.Controls.Count > 0)
+                CmdPanel.ColumnsBox.Controls[0].Dispose();
             int counter = 0;
             foreach (GridColumn gc in View.Grid.Columns)           
             {

@@ -47,7 +47,7 @@ namespace Arenda.StdModules.Terenuri
         /// </summary>
         private void ViewTerenuri_ParentChanged(object sender, EventArgs e)
         {
-            if (dataSource == null && Parent != null) return;
+            if (dataSource == null) return;
 
             // A negative row handle means the focused row is not a data row, such as a group row
             // or the auto-filter row. The selection is then reported as null.
@@ -92,7 +92,7 @@ namespace Arenda.StdModules.Terenuri
             // Hit-testing at the cursor keeps double clicks on headers, the group panel or the
             // filter row from raising EDIT. Only a click on a data cell counts.
             GridHitInfo hit = gridTerenView.CalcHitInfo(gridTeren.PointToClient(Cursor.Position));
-            if (hit.IsValid && hit.InRowCell)
+            if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0)
             {
                 Teren teren = dataSource.FirstOrDefault(t => t.ID == (int)gridTerenView.GetRowCellValue(hit.RowHandle,
                               gridTerenView.Columns["ID"]));

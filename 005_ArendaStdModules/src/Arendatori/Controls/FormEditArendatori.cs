@@ -75,15 +75,12 @@ namespace Arenda.StdModules.Arendatori.Controls
             {
                 List<Arendator> listaArendatori = ModuleLoader.GetModule<ModuleArendatori>()
                     .DataSource as List<Arendator>;
-                // Only new records (ID 0) are checked for a duplicate CNP, and the match is exact:
-                // "123" and "123 " count as different codes.
-                if (arendator.ID == 0)
+                // The CNP is checked against the other lessors, and the match is exact: "123" and
+                // "123 " count as different codes.
+                if (listaArendatori.Exists(a => a.ID != arendator.ID && a.CNP == tbCNP.Text))
                 {
-                    if (listaArendatori.Exists(a => a.CNP == tbCNP.Text))
-                    {
-                        MessageBox.Show("CNP-ul introdus exista deja in baza de date!");
-                        return;
-                    }
+                    MessageBox.Show("CNP-ul introdus exista deja in baza de date!");
+                    return;
                 }
                 arendator.Judet = judete.FirstOrDefault(j => j.ID == (int)cbJudet.SelectedValue);
                 arendator.Adresa = tbAdresa.Text;
@@ -102,10 +99,10 @@ namespace Arenda.StdModules.Arendatori.Controls
                 {
                     LogException(ex);
                     Logger.Log("Arendatorul nu a putut fi salvat!");
+                    return;
                 }
                 // The command is chosen after Save(): REFRESH if the ID is still 0,
-                // REFRESH_CURRENT otherwise; the event is raised and the dialog closes whether or
-                // not the save threw.
+                // REFRESH_CURRENT otherwise; a failed save returned above with the dialog open.
                 if(Save != null)
                     Save(this, new ItemCommandEventArgs(arendator, arendator.ID==0?"REFRESH":"REFRESH_CURRENT"));
                 Close();

@@ -21,6 +21,7 @@ namespace Arenda.StdModules.Contracte.Controls
     public class FormEditContract : ArendaForm
 	{
 		private Contract contract;
+		private System.Drawing.Font strikeout;
 
 		public event EventHandler<ItemCommandEventArgs> Save;
 
@@ -50,12 +51,13 @@ namespace Arenda.StdModules.Contracte.Controls
 			this.cbPrimarie.DisplayMember = "Localitate";
 			this.cbPrimarie.ValueMember = "ID";
 			// One price list feeds both product combos, so lookups by ID in the unbound columns
-			// work for obligations and payments alike.
+			// work for obligations and payments alike; the payment combo gets its own copy, so
+			// choosing a product in one combo leaves the other one as it was.
 			List<Produs> preturi = ArendaAdapter.GetProduseCurrentPrices();
 			this.cbProdus.DataSource = preturi;
 			this.cbProdus.ValueMember = "ID";
 			this.cbProdus.DisplayMember = "Nume";
-			this.cbPlProdus.DataSource = preturi;
+			this.cbPlProdus.DataSource = preturi.ToList();
 			this.cbPlProdus.ValueMember = "ID";
 			this.cbPlProdus.DisplayMember = "Nume";
 			// An ID above zero means an existing contract; its landowner is pre-selected. A new
@@ -133,19 +135,20 @@ namespace Arenda.StdModules.Contracte.Controls
 			this.btnPlBani.Checked = true;
 			this.tbPlAn.Value = DateTime.Today.Year;
 			this.tbPlVal.Properties.Mask.Culture = CultureInfo.InvariantCulture;
+			this.tbPlCant.Properties.Mask.Culture = CultureInfo.InvariantCulture;
 		}
 
 		/// <summary>
 		/// A right click on a payment cell opens the context menu, enabling only the action that
 		/// fits the row: restore for a payment marked deleted, delete for a live one. Clicks
-		/// outside data cells show nothing.
+		/// outside data cells, the filter row's among them, show nothing.
 		/// </summary>
 		private void gridViewPlati_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right)
 			{
 				DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitinfo = this.gridViewPlati.CalcHitInfo(this.gridPlati.PointToClient(Cursor.Position));
-				if (hitinfo.IsValid && hitinfo.InRowCell)
+				if (hitinfo.IsValid && hitinfo.InRowCell && hitinfo.RowHandle >= 0)
 				{
 					// Grid row handles differ from list indexes once the view is grouped or sorted
 					// (the payments view is grouped by year), so the handle is mapped back to the
@@ -375,12 +378,12 @@ namespace Arenda.StdModules.Contracte.Controls
 
 		/// <summary>
 		/// Two checks run before adding a parcel. The first only looks at this contract's list,
-		/// matching both identification number and name; the second asks the database by
-		/// identification number and county.
+		/// matching the identification number; the second asks the database by identification
+		/// number and county.
 		/// </summary>
 		private void btnAddTeren_Click(object sender, EventArgs e)
 		{
-			if (this.contract.Terenuri.Exists((Teren t) => t.NrIdentificare == this.tbIdent.Text && t.Denumire == this.tbDenumire.Text))
+			if (this.contract.Terenuri.Exists((Teren t) => t.NrIdentificare == this.tbIdent.Text))
 			{
 				MessageBox.Show("Ati introdus deja un teren cu acelasi numar de identificare!");
 				return;
@@ -569,8 +572,8 @@ namespace Arenda.StdModules.Contracte.Controls
 		}
 
 		/// <summary>
-		/// Deleted payments stay visible in the grid, drawn with a strike-through font. Negative
-		/// handles are group rows and are skipped.
+		/// Deleted payments stay visible in the grid, drawn with a strike-through font, made once
+		/// and kept in strikeout. Negative handles are group rows and are skipped.
 		/// </summary>
 		private void gridViewPlati_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
 		{
@@ -579,7 +582,7 @@ namespace Arenda.StdModules.Contracte.Controls
 				Plata plata = this.contract.Plati[this.gridViewPlati.GetDataSourceRowIndex(e.RowHandle)];
 				if (plata != null && plata.Deleted)
 				{
-					e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout);
+					e.Appearance.Font = this.strikeout ?? (this.strikeout = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout));
 				}
 			}
 		}
@@ -708,7 +711,7 @@ namespace Arenda.StdModules.Contracte.Controls
 				this.tbPlCant.EditValueChanged -= this.tbPlCant_EditValueChanged;
 				this.tbPlCant.Value = this.tbPlVal.Value / (this.cbPlProdus.SelectedItem as Produs).PretUnitar.Value;
 				// The text is formatted with the invariant culture so that it matches the mask
-				// culture set on tbPlVal in the constructor, with a dot as decimal separator.
+				// culture set on both editors in the constructor, with a dot as decimal separator.
 				this.tbPlCant.Text = this.tbPlCant.Value.ToString("F2", CultureInfo.InvariantCulture);
 				this.tbPlCant.EditValueChanged += this.tbPlCant_EditValueChanged;
 			}

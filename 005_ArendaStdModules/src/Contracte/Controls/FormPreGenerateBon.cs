@@ -195,8 +195,10 @@ namespace Arenda.StdModules.Contracte.Controls
             // "-".
             decimal.TryParse(iniFile["Saci"], out result);
             tbSaci.Value = result;
-            int valab = 5;
-            int.TryParse(iniFile["ValabilZile"], out valab);
+            int valab;
+            // A missing or unparsable setting leaves the default of 5 days.
+            if (!int.TryParse(iniFile["ValabilZile"], out valab))
+                valab = 5;
             tbValabil.Value = valab;
 
             btnGenerate.Click += new EventHandler(btnGenerate_Click);

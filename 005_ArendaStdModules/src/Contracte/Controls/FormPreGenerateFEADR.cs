@@ -82,10 +82,10 @@ namespace Arenda.StdModules.Contracte.Controls
 			foreach (XmlNode table in tables)
 			{
 				XmlNode headerRow = table.SelectSingleNode("w:tr[1]", nsmgr);
-				if (table != null)
+				// A table without a row holding the contract token is left as it is.
+				XmlNode templateRow = table.SelectSingleNode(@".//w:tr[.//w:t[contains(., '{" + Settings.Default.TokenArendatori + "}')]][1]", nsmgr);
+				if (templateRow != null)
 				{
-					XmlNode templateRow = table.SelectSingleNode(@".//w:tr[.//w:t[contains(., '{" + Settings.Default.TokenArendatori + "}')]][1]", nsmgr);
-
 					XmlNode insertAfter = headerRow;
 					int nr = 1;
 					// The total is reset for every matching table, so {SUPRTOTAL} carries the sum

@@ -159,10 +159,10 @@ namespace Arenda.StdModules.Primarii.Controls
             {
                 // aici se verifica daca exista deja un astfel de articol
                 List<Primarie> primarii = Library.GlobalObjects.Get<ModuleLoader>().GetModule<ModulePrimarii>().DataSource as List<Primarie>;
-                // Only new records (ID 0) are checked, against the list loaded in the towns
-                // module. A match needs the exact same locality text and county ID, so "Arad" and
-                // "arad" count as different.
-                if (primarie.ID == 0 && primarii.Exists(p => p.Localitate == tbLoc.Text && p.Judet.ID == (int)cbJudet.SelectedValue))
+                // The other records of the list loaded in the towns module are checked. A match
+                // needs the exact same locality text and county ID, so "Arad" and "arad" count as
+                // different.
+                if (primarii.Exists(p => p.ID != primarie.ID && p.Localitate == tbLoc.Text && p.Judet.ID == (int)cbJudet.SelectedValue))
                 {
                     MessageBox.Show("Localitatea exista deja in baza de date!");
                     return;
@@ -182,10 +182,10 @@ namespace Arenda.StdModules.Primarii.Controls
                 {
                     LogException(ex);
                     Logger.Log("Primaria nu a putut fi salvata!");
+                    return;
                 }
 
-                // The catch above only logs, so REFRESH is raised and the dialog closes whether or
-                // not the save succeeded.
+                // A failed save returns above with the dialog open; REFRESH follows a saved one.
                 if (Save != null)
                     Save(this, new ItemCommandEventArgs(primarie, "REFRESH"));
 

@@ -41,6 +41,7 @@ namespace Arenda.StdModules.Primarii.Controls
         /// </summary>
         private Primarie prim;
         private List<Contract> contracte;
+        private string an;
         private List<Produs> produse;
         private List<Judet> judete;
 
@@ -213,7 +214,7 @@ namespace Arenda.StdModules.Primarii.Controls
                 if (backgroundWorker1.CancellationPending)
                     return;
 
-                var name = String.Format("{0} - fisa {1}.docx", c.Arendator.NumeComplet, tbAn.Text);
+                var name = String.Format("{0} - fisa {1}.docx", c.Arendator.NumeComplet, an);
                 // The template is looked up under the Contracte\Resources folder next to the
                 // executable, so it must ship alongside the application.
                 var path = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
@@ -381,6 +382,7 @@ namespace Arenda.StdModules.Primarii.Controls
                 // Contracts are fetched on the UI thread for the selected company, this village
                 // hall and the chosen year, before the worker starts.
                 contracte = ArendaAdapter.GetContracteAllInfo(SelectedCompany.ID, prim.ID, (int)tbAn.Value);
+                an = tbAn.Text;
 
                 progressBar1.Visible = true;
                 btnStop.Visible = true;
@@ -393,9 +395,15 @@ namespace Arenda.StdModules.Primarii.Controls
         }
         void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This runs after normal completion and after cancellation alike, then closes the
-            // dialog.
-            this.Logger.Log("Fise arendatori pentru primaria " + prim.Localitate + " generate in " + folderBrowserDialog1.SelectedPath);
+            // This runs after normal completion, cancellation and an error in the worker alike,
+            // logs which of them it was, then closes the dialog.
+            if (e.Error != null)
+            {
+                this.LogException(e.Error);
+                this.Logger.Log("Fisele arendatori pentru primaria " + prim.Localitate + " nu au putut fi generate!");
+            }
+            else
+                this.Logger.Log("Fise arendatori pentru primaria " + prim.Localitate + " generate in " + folderBrowserDialog1.SelectedPath);
 
             this.Close();
         }

@@ -73,9 +73,10 @@ namespace Arenda.StdModules.Produse.Controls
                 {
                     this.LogException(ex);
                     this.Logger.Log("Produsul nu a putut fi salvat!");
+                    return;
                 }
 
-                // Raised whether Save succeeded or threw, so listeners refresh in both cases.
+                // Raised only after Save succeeded; a failed save keeps the dialog open.
                 if (save != null)
                 {
                     this.save(this, new ItemCommandEventArgs(this.produs, "REFRESH"));

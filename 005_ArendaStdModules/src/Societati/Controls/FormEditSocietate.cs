@@ -60,15 +60,12 @@ namespace Arenda.StdModules.Societati.Controls
                 // as-cast is used without a null check.
                 List<Societate> list = GlobalObjects.Get<Arenda.Library.Modules.ModuleLoader>().GetModule<ModuleSocietati>().DataSource
                     as List<Societate>;
-                if (societate.ID == 0)
+                // Exact, case-sensitive comparison with the other companies: "Ferma" and "ferma"
+                // count as different names.
+                if (list.Exists(s => s.ID != societate.ID && s.Nume == tbNume.Text))
                 {
-                    // Exact, case-sensitive comparison: "Ferma" and "ferma" count as different
-                    // names.
-                    if (list.Exists(s => s.Nume == tbNume.Text))
-                    {
-                        MessageBox.Show("Numele introdus exista deja in baza de date!");
-                        return;
-                    }
+                    MessageBox.Show("Numele introdus exista deja in baza de date!");
+                    return;
                 }
                 
                 societate.Nume = tbNume.Text;
@@ -81,10 +78,10 @@ namespace Arenda.StdModules.Societati.Controls
                 }
                 catch( Exception ex )
                 {
-                    // A failed save is only logged, and the code still raises Save and closes with
-                    // OK.
+                    // A failed save is logged and the dialog stays open, without raising Save.
                     LogException( ex );
                     this.Logger.Log("Societatea nu a putut fi salvata!");
+                    return;
                 }
 
                 if (_saveEvent != null)

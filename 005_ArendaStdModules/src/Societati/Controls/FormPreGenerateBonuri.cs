@@ -40,10 +40,10 @@ namespace Arenda.StdModules.Societati.Controls
             // On failure TryParse sets tmpSaci to 0, so a missing or invalid value shows as 0.
             decimal.TryParse(iniFile["Saci"], out tmpSaci);
             tbSaci.Value = tmpSaci;
-            int tmpVal = 5;
-            // int.TryParse also resets tmpVal to 0 on failure, so a missing or non-numeric setting
-            // gives 0, not the initial 5.
-            int.TryParse(iniFile["ValabilZile"], out tmpVal);
+            int tmpVal;
+            // A missing or non-numeric setting gives 5 days.
+            if (!int.TryParse(iniFile["ValabilZile"], out tmpVal))
+                tmpVal = 5;
             tbValabil.Value = tmpVal;
             
             // The handlers are wired here and not in the designer code, so this is the only place
@@ -123,9 +123,15 @@ namespace Arenda.StdModules.Societati.Controls
 
         void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This also runs after a cancel or an exception in DoWork, so the log line is written
-            // and the form closes in every case.
-            Logger.Log("Bonuri predare produse pentru " + Subject + " generate in " + folderBrowserDialog1.SelectedPath);
+            // This also runs after a cancel or an exception in DoWork, so a log line is written,
+            // the exception's if there is one, and the form closes in every case.
+            if (e.Error != null)
+            {
+                LogException(e.Error);
+                Logger.Log("Bonurile predare produse pentru " + Subject + " nu au putut fi generate!");
+            }
+            else
+                Logger.Log("Bonuri predare produse pentru " + Subject + " generate in " + folderBrowserDialog1.SelectedPath);
             Close();
         }
 

@@ -48,6 +48,10 @@ namespace Arenda.StdModules.Societati.Controls
         /// </summary>
         private List<Contract> contracte;
         /// <summary>
+        /// The year's text, read with the contracts for the file names the worker writes.
+        /// </summary>
+        private string an;
+        /// <summary>
         /// Product list searched by ID when filling obligation and payment rows.
         /// </summary>
         private List<Produs> produse;
@@ -118,7 +122,7 @@ namespace Arenda.StdModules.Societati.Controls
                     return;
 
                 // Build file name
-                string fileName = contract.Arendator.NumeComplet + " - fisa " + tbAn.Text + ".docx";
+                string fileName = contract.Arendator.NumeComplet + " - fisa " + an + ".docx";
 
                 // Generate doc
                 string templateFolder = Path.GetDirectoryName(Application.ExecutablePath);
@@ -137,6 +141,7 @@ namespace Arenda.StdModules.Societati.Controls
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 contracte = ArendaAdapter.GetContracteAllInfo(soc.ID, -1, (int)tbAn.Value);
+                an = tbAn.Text;
                 // btnStop sits where btnGenerate was, so the two swap places, and btnCancel is
                 // disabled so the dialog cannot be closed during a run.
                 progressBar1.Visible = true;
@@ -149,9 +154,15 @@ namespace Arenda.StdModules.Societati.Controls
 
         void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Runs after a full run and after a stop alike, so the log entry and the close happen
-            // either way.
-            Logger.Log("Fise arendatori pentru societatea " + soc.Nume + " generate in " + folderBrowserDialog1.SelectedPath);
+            // Runs after a full run, a stop and an error in the worker alike, so the log entry and
+            // the close happen either way; an error is logged as such.
+            if (e.Error != null)
+            {
+                LogException(e.Error);
+                Logger.Log("Fisele arendatori pentru societatea " + soc.Nume + " nu au putut fi generate!");
+            }
+            else
+                Logger.Log("Fise arendatori pentru societatea " + soc.Nume + " generate in " + folderBrowserDialog1.SelectedPath);
             Close();
         }
 

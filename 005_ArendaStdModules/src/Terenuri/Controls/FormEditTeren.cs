@@ -96,11 +96,10 @@ namespace Arenda.StdModules.Terenuri.Controls
 				List<Teren> terenuri = GlobalObjects.Get<ModuleLoader>()
 					.GetModule<ModuleTerenuri>().DataSource as List<Teren>;
 
-				// The duplicate check runs only for a new parcel (ID 0), so editing an existing
-				// parcel can keep its own number; the match is exact and case-sensitive, and it
-				// assumes the Terenuri module's DataSource is a List<Teren>, else this line throws
-				// on null.
-				if (this.teren.ID == 0 && terenuri.Exists(t => t.NrIdentificare == this.tbIdent.Text) == true)
+				// The duplicate check skips the parcel itself, so editing an existing parcel can
+				// keep its own number; the match is exact and case-sensitive, and it assumes the
+				// Terenuri module's DataSource is a List<Teren>, else this line throws on null.
+				if (terenuri.Exists(t => t.ID != this.teren.ID && t.NrIdentificare == this.tbIdent.Text) == true)
 				{
 					System.Windows.Forms.MessageBox.Show("Numarul de identificare introdus exista deja in baza de date!");
 					return;
@@ -132,10 +131,11 @@ namespace Arenda.StdModules.Terenuri.Controls
 					//Logeaza eroare
 					this.LogException(exc);
 					this.Logger.Log("Terenul nu a putut fi salvat!");
+					return;
 				}
 
-				// Listeners are notified even when Save threw above, so a failed save still
-				// triggers a refresh and closes the dialog.
+				// Listeners are notified only after Save succeeded; a failed save keeps the
+				// dialog open.
 				if (this.Save != null)
 				{
 					//Spune la cine asculta ca este cazul sa isi reincarce datele
