@@ -117,6 +117,8 @@ namespace Arenda.Tests
                 var grid = ((ViewContracte)module.ModView).Grid;
                 EnterFullContract(main, "12/2020");
                 Assert.Equal("Contractul nr. 12/2020 a fost salvat cu succes.", new Logger().GetMessages().First().Message);
+                new Produs { Nume = "Porumb", PretUnitar = 0.5m, An = Year }.Save();
+                int porumb = ArendaAdapter.GetProduseCurrentPrices().Single(p => p.Nume == "Porumb").ID;
 
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal(new object[] { "12/2020", 4m, 1100m, 800m, 300m },
@@ -136,6 +138,16 @@ namespace Arenda.Tests
                 Assert.Equal(2, payments.RowCount);
                 Assert.Equal(1, F<GridView>(f, "gridViewNote").RowCount);
 
+                F<ComboBox>(f, "cbProdus").SelectedValue = grau.ID;
+                F<ComboBox>(f, "cbPlProdus").SelectedValue = porumb;
+                Assert.Equal(grau.ID, F<ComboBox>(f, "cbProdus").SelectedValue);
+                F<RadioButton>(f, "btnPlProdus").Checked = true;
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ro-RO");
+                try { F<CalcEdit>(f, "tbPlVal").Value = 100m; }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+                Assert.Equal(200m, F<SpinEdit>(f, "tbPlCant").Value);
+
                 F<SpinEdit>(f, "tbCantHa").Value = 100m;
                 plots.SetRowCellValue(0, plots.Columns["Suprafata"], 3.5m);
                 Assert.Equal(600m, F<SpinEdit>(f, "tbCantTotal").Value);
@@ -148,6 +160,8 @@ namespace Arenda.Tests
                 Ui.AnswerMessage(DialogResult.Yes);
                 UiKeys.Press(F<GridControl>(f, "gridPlati"), Keys.Delete);
                 Assert.True(((List<Plata>)F<GridControl>(f, "gridPlati").DataSource).Count(p => p.Deleted) == 1);
+                f.SetTab("tabPlati");
+                UiMouse.On(Ui.All<DataGridView>(F<GridControl>(f, "gridPlati")).First(), 0, 0, "OnMouseDown", MouseButtons.Right);
                 SaveForm(f);
 
                 var again = ArendaAdapter.GetContract(module.DataSource is List<Contract> ? ((List<Contract>)module.DataSource)[0].ID : 0, Year);
@@ -265,6 +279,8 @@ namespace Arenda.Tests
                 Ui.Click(main, "Aplica");
                 Assert.False(grid.Bands[1].Visible);
                 Assert.Equal(2, grid.RowCount);
+                Assert.Equal(grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Count(c => !"noshow".Equals(c.Tag)),
+                    Ui.Find<GroupBox>(main, g => g.Text == "Coloane").Controls.OfType<CheckBox>().Count());
                 main.Close();
             });
         }

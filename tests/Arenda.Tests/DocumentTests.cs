@@ -34,6 +34,8 @@ namespace Arenda.Tests
 
         static void Generate(Form f) { Ui.Click(f, "Genereaza"); }
 
+        static string LastLog() { return new Belnedex.Framework.Logger.V1.Logger().GetMessages().First().Message; }
+
         /// <summary>Runs a generator form opened by the command, answering it with the action given.</summary>
         static void Run<T>(Arenda.NET.MainForm main, string command, Action<T> answer) where T : Form
         {
@@ -142,6 +144,27 @@ namespace Arenda.Tests
                 Ui.Pump(() => !Application.OpenForms.OfType<Arenda.StdModules.Societati.Controls.FormPreGenerateBonuri>().Any());
                 Assert.Equal(2, Directory.GetFiles(socBonuri).Length);
                 Assert.All(Directory.GetFiles(socBonuri), f => Assert.Contains("Grau", UiFolders.DocxText(f)));
+
+                string resources = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Contracte", "Resources");
+                foreach (var t in new[] { "template_fisa.docx", "template_bon.docx" }) File.Move(Path.Combine(resources, t), Path.Combine(dir, t));
+                try
+                {
+                    Run<Arenda.StdModules.Societati.Controls.FormPreGenerateFise>(main, "Genereaza fise arendatori", f => { UiFolders.AnswerFolder(socFise); Generate(f); });
+                    Ui.Pump(() => !Application.OpenForms.OfType<Arenda.StdModules.Societati.Controls.FormPreGenerateFise>().Any());
+                    Assert.Equal("Fisele arendatori pentru societatea Agro SRL nu au putut fi generate!", LastLog());
+                    Run<Arenda.StdModules.Societati.Controls.FormPreGenerateBonuri>(main, "Genereaza bonuri predare", f => { UiFolders.AnswerFolder(socBonuri); Generate(f); });
+                    Ui.Pump(() => !Application.OpenForms.OfType<Arenda.StdModules.Societati.Controls.FormPreGenerateBonuri>().Any());
+                    Assert.Equal("Bonurile predare produse pentru societatea Agro SRL nu au putut fi generate!", LastLog());
+                    pane.SelectNavigationPage("MODULE_PRIMARII");
+                    grid.FocusedRowHandle = 0;
+                    Run<Arenda.StdModules.Primarii.Controls.FormPreGenerateFise>(main, "Genereaza fise arendatori", f => { UiFolders.AnswerFolder(fise); Generate(f); });
+                    Ui.Pump(() => !Application.OpenForms.OfType<Arenda.StdModules.Primarii.Controls.FormPreGenerateFise>().Any());
+                    Assert.Equal("Fisele arendatori pentru primaria Peris nu au putut fi generate!", LastLog());
+                }
+                finally
+                {
+                    foreach (var t in new[] { "template_fisa.docx", "template_bon.docx" }) File.Move(Path.Combine(dir, t), Path.Combine(resources, t));
+                }
                 main.Close();
             });
         }

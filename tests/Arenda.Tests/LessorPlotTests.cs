@@ -77,6 +77,11 @@ namespace Arenda.Tests
                 Ui.Click(main, "Modifica");
                 Assert.Equal("Str. Noua 9", grid.GetRowCellValue(1, "Adresa"));
                 Assert.Equal("Str. Noua 9", ArendaAdapter.GetArendatori(-1).Single(a => a.Nume == "Popescu").Adresa);
+                bool open = false;
+                Ui.Answer<FormEditArendatori>(f => { Ui.Field<TextBox>(f, "tbAdresa").Text = new string('a', 300); Ui.Click(f, "Salveaza"); open = f.Visible; f.Close(); });
+                Ui.Click(main, "Modifica");
+                Assert.True(open);
+                Assert.Equal("Arendatorul nu a putut fi salvat!", LastLog());
 
                 Ui.AnswerMessage(DialogResult.No);
                 Ui.Click(main, "Sterge");
@@ -135,6 +140,11 @@ namespace Arenda.Tests
                 Assert.Equal(4m, grid.GetRowCellValue(h, "Suprafata"));
                 Assert.Equal(4m, ArendaAdapter.GetTerenuri(-1, -1).Single(t => t.NrIdentificare == "1-1").Suprafata);
                 Assert.Equal("Terenul '1-1' a fost salvat.", LastLog());
+                bool open = false;
+                Ui.Answer<FormEditTeren>(f => { Ui.Field<TextBox>(f, "tbIdent").Text = new string('9', 60); Ui.Click(f, "Salveaza"); open = f.Visible; f.Close(); });
+                Ui.Click(main, "Modifica");
+                Assert.True(open);
+                Assert.Equal("Terenul nu a putut fi salvat!", LastLog());
 
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.Click(main, "Sterge");

@@ -65,6 +65,12 @@ namespace Arenda.Tests
                 Assert.Equal(new[] { "B" }, Names(grid));
                 Filter(table, grid.Columns["colJudet"], "", 1, 0);
                 Assert.Equal(new[] { "B", "D" }, Names(grid));
+
+                UiMouse.On(table, Index(table, grid.Columns["Nume"]), 0, "OnDoubleClick");
+                string edited = null;
+                Ui.Answer<Arenda.StdModules.Arendatori.Controls.FormEditArendatori>(f => { edited = Ui.Field<TextBox>(f, "tbNume").Text; f.Close(); });
+                UiMouse.On(table, Index(table, grid.Columns["Nume"]), 2, "OnDoubleClick");
+                Assert.Equal("D", edited);
                 main.Close();
             });
         }

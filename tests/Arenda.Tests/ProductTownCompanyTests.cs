@@ -62,6 +62,11 @@ namespace Arenda.Tests
                 SaveProduct(main, "Adauga", "Grau", 0.8m, Year);
                 SaveProduct(main, "Adauga", "Porumb", 0.6m, Year);
                 Assert.Equal("Produsul 'Porumb' a fost salvat.", LastLog());
+                bool open = false;
+                Ui.Answer<FormEditProdus>(f => { Ui.Field<TextBox>(f, "tbNume").Text = new string('p', 60); Ui.Click(f, "Salveaza"); open = f.Visible; f.Close(); });
+                Ui.Click(main, "Adauga");
+                Assert.True(open);
+                Assert.Equal("Produsul nu a putut fi salvat!", LastLog());
                 grid.FocusedRowHandle = Rows(grid, "Nume").FindIndex(r => (string)r[0] == "Grau");
                 SaveProduct(main, "Modifica", "Grau", 0.7m, Year - 1);
                 grid.FocusedRowHandle = Rows(grid, "Nume", "An").FindIndex(r => (string)r[0] == "Grau" && (int?)r[1] == Year);
@@ -128,6 +133,11 @@ namespace Arenda.Tests
                 add("Peris", 26, texts);
                 Assert.Contains("Localitatea exista deja in baza de date!", texts.Single());
                 Assert.Equal(2, grid.RowCount);
+                bool open = false;
+                Ui.Answer<FormEditPrimarie>(f => { Ui.Field<TextBox>(f, "tbLoc").Text = new string('l', 200); Ui.Field<ComboBox>(f, "cbJudet").SelectedValue = 26; Ui.Click(f, "Salveaza"); open = f.Visible; f.Close(); });
+                Ui.Click(main, "Adauga");
+                Assert.True(open);
+                Assert.Equal("Primaria nu a putut fi salvata!", LastLog());
 
                 Societate soc = ArendaAdapter.GetSocietati(true).Single();
                 Primarie peris = ArendaAdapter.GetPrimarii(-1).Single(p => p.Localitate == "Peris");
@@ -167,11 +177,13 @@ namespace Arenda.Tests
                 Ui.Click(main, "Adauga");
                 Assert.Contains("Adaugarea altor societati este permisa doar", texts.Single());
 
+                combo.SelectedIndex = 1;
                 grid.FocusedRowHandle = 0;
                 Ui.Answer<FormEditSocietate>(f => { Ui.Field<TextBox>(f, "tbNume").Text = "Agro Nou SRL"; Ui.Click(f, "Salveaza"); });
                 Ui.Click(main, "Modifica");
                 Assert.Equal("Agro Nou SRL", grid.GetRowCellValue(0, "Nume"));
                 Assert.Equal(new[] { "Agro Nou SRL" }, comboNames());
+                Assert.Equal("Agro Nou SRL", ((Societate)combo.SelectedItem).Nume);
 
                 GlobalObjects.Register(new LicenseInfo { RegisteredTo = "Test SRL", Type = LicenseType.Professional, Created = DateTime.Today, LastUsed = DateTime.Today });
                 Ui.Answer<FormEditSocietate>(f =>
@@ -191,11 +203,20 @@ namespace Arenda.Tests
                 Assert.Equal(new[] { "Agro Nou SRL", "Ferma Doi" }, comboNames());
                 Assert.Equal(2, grid.RowCount);
 
+                combo.SelectedIndex = 2;
                 grid.FocusedRowHandle = Rows(grid, "Nume").FindIndex(r => (string)r[0] == "Ferma Doi");
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.Click(main, "Sterge");
                 Assert.Equal(new[] { "Agro Nou SRL" }, comboNames());
+                Assert.Equal(-1, ((Societate)combo.SelectedItem).ID);
                 Assert.Equal("Societatea 'Ferma Doi' (0 contracte) a fost stearsa.", LastLog());
+
+                grid.FocusedRowHandle = 0;
+                bool open = false;
+                Ui.Answer<FormEditSocietate>(f => { Ui.Field<TextBox>(f, "tbNume").Text = new string('s', 200); Ui.Click(f, "Salveaza"); open = f.Visible; f.Close(); });
+                Ui.Click(main, "Modifica");
+                Assert.True(open);
+                Assert.Equal("Societatea nu a putut fi salvata!", LastLog());
                 main.Close();
             });
         }

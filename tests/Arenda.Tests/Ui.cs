@@ -203,3 +203,19 @@ namespace Arenda.Tests
         }
     }
 }
+
+namespace Arenda.Tests
+{
+    public static class UiMouse
+    {
+        /// <summary>Puts the pointer on the centre of a table cell (the views hit-test where it is) and raises the handler given there.</summary>
+        public static void On(DataGridView table, int column, int row, string method, MouseButtons button = MouseButtons.Left)
+        {
+            var r = table.GetCellDisplayRectangle(column, row, false);
+            var p = new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            Cursor.Position = table.PointToScreen(p);
+            object args = method == "OnDoubleClick" ? EventArgs.Empty : new MouseEventArgs(button, 1, p.X, p.Y, 0);
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new[] { args });
+        }
+    }
+}
