@@ -120,8 +120,8 @@ namespace Arenda.StdModules.Arendatori
             {
                 FormEditArendatori fea = new FormEditArendatori(a);
                 fea.Save += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
-                fea.ShowDialog();
-                fea.Dispose();     
+                fea.ShowDialog();     
+                fea.Dispose();
             }
         }
 
