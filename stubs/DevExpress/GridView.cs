@@ -472,11 +472,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rowHandle < order.Count ? order[rowHandle] : GridControl.InvalidRowHandle;
         }
 
-        public int[] GetSelectedRows()
-        {
-            return focused >= 0 ? new[] { focused } : new int[0];
-        }
-
         public GridHitInfo CalcHitInfo(Point pt)
         {
             var info = new GridHitInfo();

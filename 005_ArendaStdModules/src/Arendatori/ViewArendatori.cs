@@ -39,7 +39,7 @@ namespace Arenda.StdModules.Arendatori {
         private GridColumn colAdresa;
         private GridColumn colSup;
         private List<Arenda.Data.BusinessObjects.Arendator> dataSource;
-        private EventHandler<ItemCommandEventArgs> cr;
+        private EventHandler<ItemCommandEventArgs> itemCommand;
 
         #endregion
 
@@ -226,8 +226,8 @@ namespace Arenda.StdModules.Arendatori {
             var selected = this.gridViewAren.FocusedRowHandle < 0 ? null :
                    this.dataSource.FirstOrDefault(t => t.ID == (int)this.gridViewAren.GetRowCellValue(this.gridViewAren.FocusedRowHandle, "ID"));
 
-            if (cr != null) {
-                cr(this, new ItemCommandEventArgs(selected, "SELECT"));
+            if (itemCommand != null) {
+                itemCommand(this, new ItemCommandEventArgs(selected, "SELECT"));
             }
         }
 
@@ -237,15 +237,14 @@ namespace Arenda.StdModules.Arendatori {
 
         private void gridViewAren_KeyDown(object sender, KeyEventArgs e) {
             if (this.gridViewAren.FocusedRowHandle >= 0) {
-                var rows = this.gridViewAren.GetSelectedRows();
                 // Every row event maps the focused grid row back to its object by ID, so IDs must
                 // be unique within the list. The hidden ID column exists only to feed these
                 // lookups.
-                var cast = this.dataSource.FirstOrDefault(t => t.ID == (int)this.gridViewAren.GetRowCellValue(this.gridViewAren.FocusedRowHandle, "ID"));
-                if (cast == null) { return; }
+                var selected = this.dataSource.FirstOrDefault(t => t.ID == (int)this.gridViewAren.GetRowCellValue(this.gridViewAren.FocusedRowHandle, "ID"));
+                if (selected == null) { return; }
                 // Delete is only reported to the host; this control never removes the row itself.
-                if (e.KeyCode == Keys.Delete && cr != null) {
-                    cr(this, new ItemCommandEventArgs(cast, "DELETE"));
+                if (e.KeyCode == Keys.Delete && itemCommand != null) {
+                    itemCommand(this, new ItemCommandEventArgs(selected, "DELETE"));
                 }
             }
         }
@@ -258,8 +257,8 @@ namespace Arenda.StdModules.Arendatori {
             Arenda.Data.BusinessObjects.Arendator selected = e.FocusedRowHandle < 0 ? null :
                    this.dataSource.FirstOrDefault(t => t.ID == (int)this.gridViewAren.GetRowCellValue(e.FocusedRowHandle, "ID"));
 
-            if (cr != null) {
-                cr(this, new ItemCommandEventArgs(selected, "SELECT"));
+            if (itemCommand != null) {
+                itemCommand(this, new ItemCommandEventArgs(selected, "SELECT"));
             }
         }
 
@@ -268,9 +267,9 @@ namespace Arenda.StdModules.Arendatori {
             // Only double-clicks on a data cell count as edit; headers, the filter row and empty
             // space are ignored.
             if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0) {
-                Arenda.Data.BusinessObjects.Arendator cast = this.dataSource.FirstOrDefault(t => (int)t.ID == (int)gridViewAren.GetRowCellValue(hit.RowHandle, gridViewAren.Columns["ID"]));
-                if (cr != null) {
-                    cr(this, new ItemCommandEventArgs(cast, "EDIT"));
+                Arenda.Data.BusinessObjects.Arendator selected = this.dataSource.FirstOrDefault(t => t.ID == (int)gridViewAren.GetRowCellValue(hit.RowHandle, gridViewAren.Columns["ID"]));
+                if (itemCommand != null) {
+                    itemCommand(this, new ItemCommandEventArgs(selected, "EDIT"));
                 }
             }
         }
@@ -323,11 +322,11 @@ namespace Arenda.StdModules.Arendatori {
 
         /// <summary>
         /// Hosts subscribe here to get SELECT, EDIT and DELETE commands; the handler list is stored
-        /// in cr.
+        /// in itemCommand.
         /// </summary>
         public event EventHandler<ItemCommandEventArgs> ItemCommand {
-            add { this.cr += value; }
-            remove { this.cr -= value; }
+            add { this.itemCommand += value; }
+            remove { this.itemCommand -= value; }
         }
 
         public void CleanUp() {

@@ -212,7 +212,6 @@ namespace Arenda.StdModules.Contracte
 
 		private void PopEditWindow(int ID)
 		{
-			int index = dataSource.FindIndex( a => a.ID == ID);
 			// ID 0 means a new contract; an existing one is loaded for the current year, and null
 			// means nothing opens.
 			Data.BusinessObjects.Contract con = (ID == 0) ?  new Data.BusinessObjects.Contract() : ArendaAdapter.GetContract(ID, DateTime.Today.Year);

@@ -107,7 +107,6 @@ namespace Arenda.StdModules.Contracte
         {
             if (gridViewContracte.FocusedRowHandle >= 0)
             {
-                gridViewContracte.GetSelectedRows();
                 Contract c = dataSource[gridViewContracte.GetDataSourceRowIndex(gridViewContracte.FocusedRowHandle)];
                 if (c != null && e.KeyCode == Keys.Delete && ItemCommand != null)
                     ItemCommand(this, new ItemCommandEventArgs(c, "DELETE"));

@@ -88,10 +88,7 @@ namespace Arenda.StdModules.Plati
         {
             if (this.gridViewPlati.FocusedRowHandle >= 0 && dataSource != null)
             {
-                int[] selectedRows = this.gridViewPlati.GetSelectedRows();
-                Data.BusinessObjects.Plata selected = null;
-
-                selected = dataSource[this.gridViewPlati.GetDataSourceRowIndex(this.gridViewPlati.FocusedRowHandle)];
+                Data.BusinessObjects.Plata selected = dataSource[this.gridViewPlati.GetDataSourceRowIndex(this.gridViewPlati.FocusedRowHandle)];
                 // Only the Delete key raises a command here, and only for the focused row.
                 if (selected != null && e.KeyCode == Keys.Delete && itemCmd != null)
                     this.itemCmd(this, new ItemCommandEventArgs(selected, "DELETE"));

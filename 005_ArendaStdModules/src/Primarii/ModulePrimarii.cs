@@ -37,10 +37,10 @@ namespace Arenda.StdModules.Primarii
             ModuleView.ItemCommand += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
             ModuleCmdPanel.Command += new EventHandler<ItemCommandEventArgs>(ModuleView_ItemCommand);
 
-            GlobalObjects.Get<Library.Controls.ArendaForm>("MAIN_FORM").SelectedCompanyChanged += new EventHandler(ModuleArendatori_SelectedCompanyChanged);
+            GlobalObjects.Get<Library.Controls.ArendaForm>("MAIN_FORM").SelectedCompanyChanged += new EventHandler(ModulePrimarii_SelectedCompanyChanged);
         }
 
-        void ModuleArendatori_SelectedCompanyChanged(object sender, EventArgs e)
+        void ModulePrimarii_SelectedCompanyChanged(object sender, EventArgs e)
         {
             Init();
         }

@@ -38,9 +38,9 @@ namespace Arenda.StdModules.Primarii
 
 			Dock = DockStyle.Fill;
 
-			bandedGridViewPrimarii.DoubleClick += gridViewProduse_DoubleClick;
-			bandedGridViewPrimarii.FocusedRowChanged += gridViewProduse_FocusedRowChanged;
-			bandedGridViewPrimarii.KeyDown += gridViewProduse_KeyDown;
+			bandedGridViewPrimarii.DoubleClick += bandedGridViewPrimarii_DoubleClick;
+			bandedGridViewPrimarii.FocusedRowChanged += bandedGridViewPrimarii_FocusedRowChanged;
+			bandedGridViewPrimarii.KeyDown += bandedGridViewPrimarii_KeyDown;
 			bandedGridViewPrimarii.CustomUnboundColumnData += bandedGridViewPrimarii_CustomUnboundColumnData;
 
 			ParentChanged += ViewPrimarii_ParentChanged;
@@ -57,8 +57,8 @@ namespace Arenda.StdModules.Primarii
 			// receives a null selection.
 			Primarie primarie = bandedGridViewPrimarii.FocusedRowHandle < 0 ? null : dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewPrimarii.GetRowCellValue(bandedGridViewPrimarii.FocusedRowHandle, "ID"));
 
-			if (cm != null)
-				cm(this, new ItemCommandEventArgs(primarie, "SELECT"));
+			if (itemCommand != null)
+				itemCommand(this, new ItemCommandEventArgs(primarie, "SELECT"));
 		}
 
 		private void bandedGridViewPrimarii_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
@@ -82,7 +82,7 @@ namespace Arenda.StdModules.Primarii
 
 		#region Events
 
-		void gridViewProduse_KeyDown(object sender, KeyEventArgs e)
+		void bandedGridViewPrimarii_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (bandedGridViewPrimarii.FocusedRowHandle >= 0)
 			{
@@ -91,23 +91,23 @@ namespace Arenda.StdModules.Primarii
 				Primarie primarie = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewPrimarii.GetRowCellValue(bandedGridViewPrimarii.FocusedRowHandle, "ID"));
 				if (primarie != null)
 					if (e.KeyCode == Keys.Delete)
-						if (cm != null)
-							cm(this, new ItemCommandEventArgs(primarie, "DELETE"));
+						if (itemCommand != null)
+							itemCommand(this, new ItemCommandEventArgs(primarie, "DELETE"));
 			}
 		}
 
-		void gridViewProduse_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+		void bandedGridViewPrimarii_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
 			if (dataSource == null)
 				return;
 
 			Primarie primarie = e.FocusedRowHandle < 0 ? null : dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewPrimarii.GetRowCellValue(e.FocusedRowHandle, "ID"));
 
-			if (cm != null)
-				cm(this, new ItemCommandEventArgs(primarie, "SELECT"));
+			if (itemCommand != null)
+				itemCommand(this, new ItemCommandEventArgs(primarie, "SELECT"));
 		}
 
-		void gridViewProduse_DoubleClick(object sender, EventArgs e)
+		void bandedGridViewPrimarii_DoubleClick(object sender, EventArgs e)
 		{
 			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit = bandedGridViewPrimarii.CalcHitInfo(gridPrimarii.PointToClient(Cursor.Position));
 			if (hit.IsValid && hit.InRowCell && hit.RowHandle >= 0)
@@ -116,8 +116,8 @@ namespace Arenda.StdModules.Primarii
 				// empty space are ignored.
 				Primarie primarie = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewPrimarii.GetRowCellValue(hit.RowHandle, bandedGridViewPrimarii.Columns["ID"]));
 
-				if (cm != null)
-					cm(this, new ItemCommandEventArgs(primarie, "EDIT"));
+				if (itemCommand != null)
+					itemCommand(this, new ItemCommandEventArgs(primarie, "EDIT"));
 			}
 		}
 
@@ -125,11 +125,11 @@ namespace Arenda.StdModules.Primarii
 
 		#region IModuleView Members
 
-		EventHandler<ItemCommandEventArgs> cm;
+		EventHandler<ItemCommandEventArgs> itemCommand;
 		public event EventHandler<ItemCommandEventArgs> ItemCommand
 		{
-			add { cm += value; }
-			remove { cm -= value; }
+			add { itemCommand += value; }
+			remove { itemCommand -= value; }
 		}
 
 		public void SetDataSource(BindingSource source)
@@ -145,10 +145,10 @@ namespace Arenda.StdModules.Primarii
 		{
 			if (gridPrimarii.IsPrintingAvailable)
 			{
-				DevExpress.XtraPrinting.PrintableComponentLink l = new DevExpress.XtraPrinting.PrintableComponentLink(printingSystemPrimarii);
+				DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink(printingSystemPrimarii);
 
-				l.PaperKind = PaperKind.A4;
-				l.Landscape = true;
+				link.PaperKind = PaperKind.A4;
+				link.Landscape = true;
 
 				// The company header line is printed only when SelectedCompany.ID is not -1.
 				// Otherwise that slot is left blank.
@@ -156,10 +156,10 @@ namespace Arenda.StdModules.Primarii
 				DevExpress.XtraPrinting.PageFooterArea footerLeft = new DevExpress.XtraPrinting.PageFooterArea(new string[] { "", "", "[Page #]" }, new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))), DevExpress.XtraPrinting.BrickAlignment.Near);
 
 				DevExpress.XtraPrinting.PageHeaderFooter pageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(headerLeft, footerLeft);
-				l.PageHeaderFooter = pageHeaderFooter;
+				link.PageHeaderFooter = pageHeaderFooter;
 
-				l.SetDataObject(gridPrimarii);
-				l.ShowPreview();
+				link.SetDataObject(gridPrimarii);
+				link.ShowPreview();
 			}
 		}
 

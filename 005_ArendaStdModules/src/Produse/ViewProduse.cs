@@ -38,8 +38,8 @@ namespace Arenda.StdModules.Produse
         private EventHandler<ItemCommandEventArgs> itemCommand;
         public event EventHandler<ItemCommandEventArgs> ItemCommand
         {
-            add { itemCommand = (EventHandler<ItemCommandEventArgs>)Delegate.Combine(itemCommand, value); }
-            remove { itemCommand = (EventHandler<ItemCommandEventArgs>)Delegate.Remove(itemCommand, value); }
+            add { itemCommand += value; }
+            remove { itemCommand -= value; }
         }
 
         public DevExpress.XtraGrid.Views.Grid.GridView Grid

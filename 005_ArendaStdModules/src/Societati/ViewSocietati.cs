@@ -54,12 +54,12 @@ namespace Arenda.StdModules.Societati
 
             // Rows are matched back to the list by ID read from the hidden ID column, so the grid
             // and dataSource must hold the same IDs; no match gives null.
-            Societate selektat = bandedGridViewSocietati.FocusedRowHandle < 0
+            Societate selectat = bandedGridViewSocietati.FocusedRowHandle < 0
                 ? null
                 : dataSource.FirstOrDefault(s => s.ID == (int)bandedGridViewSocietati.GetRowCellValue(bandedGridViewSocietati.FocusedRowHandle, "ID"));
 
             if (itemCommandHandler != null)
-                itemCommandHandler(this, new Library.Interfaces.ItemCommandEventArgs(selektat, "SELECT"));
+                itemCommandHandler(this, new Library.Interfaces.ItemCommandEventArgs(selectat, "SELECT"));
         }
 
 		#region Eveniment si delegate pentru a permite comunicarea intre controale si procesul [Main]
@@ -97,11 +97,11 @@ namespace Arenda.StdModules.Societati
 		{
 			if (bandedGridViewSocietati.FocusedRowHandle >= 0)
 			{
-				Societate selektat = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewSocietati.GetRowCellValue(bandedGridViewSocietati.FocusedRowHandle, "ID"));
+				Societate selectat = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewSocietati.GetRowCellValue(bandedGridViewSocietati.FocusedRowHandle, "ID"));
 				// DELETE is raised only for a data row that resolves to a known company.
-				if (selektat != null && e.KeyCode == Keys.Delete)
+				if (selectat != null && e.KeyCode == Keys.Delete)
 					if (itemCommandHandler != null)
-						itemCommandHandler(this, new Arenda.Library.Interfaces.ItemCommandEventArgs(selektat, "DELETE"));
+						itemCommandHandler(this, new Arenda.Library.Interfaces.ItemCommandEventArgs(selectat, "DELETE"));
 			}
 		}
 
@@ -112,9 +112,9 @@ namespace Arenda.StdModules.Societati
 			DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit = bandedGridViewSocietati.CalcHitInfo(gridSocietati.PointToClient(Cursor.Position));
 			if (hit.IsValid && hit.InRow && hit.RowHandle >= 0)
 			{
-				Societate selektat = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewSocietati.GetRowCellValue(hit.RowHandle, "ID"));
+				Societate selectat = dataSource.FirstOrDefault(t => t.ID == (int)bandedGridViewSocietati.GetRowCellValue(hit.RowHandle, "ID"));
 				if (itemCommandHandler != null)
-					itemCommandHandler(this, new Arenda.Library.Interfaces.ItemCommandEventArgs(selektat, "EDIT"));
+					itemCommandHandler(this, new Arenda.Library.Interfaces.ItemCommandEventArgs(selectat, "EDIT"));
 			}
 		}
 
@@ -125,12 +125,12 @@ namespace Arenda.StdModules.Societati
 
 			// A negative handle means no data row is focused, so the host receives a SELECT with
 			// null.
-			Societate selektat = e.FocusedRowHandle < 0
+			Societate selectat = e.FocusedRowHandle < 0
 				? null
 				: dataSource.FirstOrDefault(s => s.ID == (int)bandedGridViewSocietati.GetRowCellValue(e.FocusedRowHandle, "ID"));
 			
 			if (itemCommandHandler != null)
-				itemCommandHandler(this, new Arenda.Library.Interfaces.ItemCommandEventArgs(selektat, "SELECT"));
+				itemCommandHandler(this, new Arenda.Library.Interfaces.ItemCommandEventArgs(selectat, "SELECT"));
 		}
 
 		public void Print()

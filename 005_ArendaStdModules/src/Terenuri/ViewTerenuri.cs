@@ -63,7 +63,6 @@ namespace Arenda.StdModules.Terenuri
         {
             if (gridTerenView.FocusedRowHandle >= 0)
             {
-                gridTerenView.GetSelectedRows();
                 Teren teren = dataSource.FirstOrDefault(t => t.ID == (int)gridTerenView.GetRowCellValue(
                                 gridTerenView.FocusedRowHandle, "ID"));
 

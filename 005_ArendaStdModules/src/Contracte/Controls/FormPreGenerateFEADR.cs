@@ -90,7 +90,7 @@ namespace Arenda.StdModules.Contracte.Controls
 					int nr = 1;
 					// The total is reset for every matching table, so {SUPRTOTAL} carries the sum
 					// from the last table processed, not a sum across tables.
-					supr = 0M; ;
+					supr = 0M;
 					foreach (Contract cntr in contracts)
 					{
 						// Each clone goes after the previous new row, so contracts keep their list
@@ -125,8 +125,8 @@ namespace Arenda.StdModules.Contracte.Controls
 
 			// This pass runs after the rows are filled, so header tokens written inside the cloned
 			// rows are replaced too. A token split across several w:t runs is never matched.
-			XmlNodeList texts1 = doc.SelectNodes("//w:t[contains(., '{') and contains(., '}')]", nsmgr);
-			foreach (XmlNode node in texts1)
+			XmlNodeList texts = doc.SelectNodes("//w:t[contains(., '{') and contains(., '}')]", nsmgr);
+			foreach (XmlNode node in texts)
 			{
 				node.InnerText = node.InnerText
 								 .Replace("{PRIMARIA}", primarie != null ? primarie.Localitate : string.Empty)

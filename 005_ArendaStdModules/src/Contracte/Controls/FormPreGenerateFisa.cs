@@ -172,7 +172,7 @@ namespace Arenda.StdModules.Contracte.Controls
         {
             Contract con = obj as Contract;
 
-            CultureInfo clone_ci = new CultureInfo("ro-RO");
+            CultureInfo ci = new CultureInfo("ro-RO");
 
             List<Produs> produse = ArendaAdapter.GetProduseCurrentPrices();
             Societate soc = ArendaAdapter.GetSocietate(con.Societate.ID);
@@ -183,7 +183,7 @@ namespace Arenda.StdModules.Contracte.Controls
             TimeSpan ts = this.contract.End - this.contract.Start;
             int years = (int)(ts.TotalDays / 365.0);
             decimal total_arenda_oblig = 0;
-            decimal total_arenda_arenda = 0;
+            decimal total_arenda_suprafata = 0;
             decimal total_arenda_plata = 0;
 
             // A table is recognised by a settings token in its first row. That first row stays as
@@ -227,7 +227,7 @@ namespace Arenda.StdModules.Contracte.Controls
 
                     // The total area adds up the area of each land row. For example, 1.5000 plus
                     // 0.2500 gives {SUPRTOTAL} 1,7500 in ro-RO.
-                    total_arenda_arenda += teren.Suprafata;
+                    total_arenda_suprafata += teren.Suprafata;
                 }
 
                 // The template row is removed only after cloning. With no lands the table is left
@@ -265,7 +265,7 @@ namespace Arenda.StdModules.Contracte.Controls
                         cell.InnerText = cell.InnerText
                             .Replace("{PRODUS}", prod != null ? prod.Nume : "Bani")
                             .Replace("{CANT}", prod != null ? oblig.Cantitate.ToString("f2") + " kg" : "-")
-                            .Replace("{VALOARE}", oblig.Valoare.ToString("f2", clone_ci));
+                            .Replace("{VALOARE}", oblig.Valoare.ToString("f2", ci));
                     }
 
                     fisaObligatiePrevNode = fisaObligatieCurrentClone;
@@ -305,10 +305,10 @@ namespace Arenda.StdModules.Contracte.Controls
                         // product means a money payment.
                         var prod = produse.FirstOrDefault(p => p.ID == (plata.Produs == null ? -1 : plata.Produs.ID));
                         cell.InnerText = cell.InnerText
-                            .Replace("{DATAPLATA}", plata.Data.ToString("d", clone_ci))
+                            .Replace("{DATAPLATA}", plata.Data.ToString("d", ci))
                             .Replace("{PRODUS}", prod != null ? prod.Nume : "Bani")
                             .Replace("{CANTPLATA}", prod != null ? plata.Cantitate.ToString("f2") + " kg" : "-")
-                            .Replace("{VALPLATA}", plata.Valoare.ToString("f2", clone_ci))
+                            .Replace("{VALPLATA}", plata.Valoare.ToString("f2", ci))
                             .Replace("{FACTURA}", plata.Factura);
                     }
 
@@ -331,7 +331,7 @@ namespace Arenda.StdModules.Contracte.Controls
                 node.InnerText = node.InnerText
                     .Replace("{SOCIETATE}", soc != null ? soc.Nume : string.Empty)
                     .Replace("{ANTET}", soc != null ? soc.Antet : string.Empty)
-                    .Replace("{DATA}", DateTime.Today.ToString("D", clone_ci))
+                    .Replace("{DATA}", DateTime.Today.ToString("D", ci))
                     .Replace("{NUME}", contract.Arendator.NumeComplet)
                     .Replace("{NRCON}", contract.NrContract)
                     .Replace("{BI}", contract.Arendator.CI)
@@ -339,12 +339,12 @@ namespace Arenda.StdModules.Contracte.Controls
                     .Replace("{ADRESA}", contract.Arendator.Adresa)
                     .Replace("{LOCALITATE}", contract.Arendator.Localitate)
                     .Replace("{JUDET}", judet != null ? judet.Nume : String.Empty)
-                    .Replace("{DATACON}", contract.Start.ToString("d", clone_ci))
+                    .Replace("{DATACON}", contract.Start.ToString("d", ci))
                     .Replace("{NRINREG}", contract.NrInregistrare)
                     .Replace("{PERIOADA}", years.ToString() + (years == 1 ? " an" : " ani"))
-                    .Replace("{SUPRTOTAL}", total_arenda_arenda.ToString("f4", clone_ci))
-                    .Replace("{VALOARETOTAL}", total_arenda_oblig.ToString("f2", clone_ci))
-                    .Replace("{VALPLATATOTAL}", total_arenda_plata.ToString("f2", clone_ci));
+                    .Replace("{SUPRTOTAL}", total_arenda_suprafata.ToString("f4", ci))
+                    .Replace("{VALOARETOTAL}", total_arenda_oblig.ToString("f2", ci))
+                    .Replace("{VALPLATATOTAL}", total_arenda_plata.ToString("f2", ci));
             }
         }
     }

@@ -117,7 +117,7 @@ namespace Arenda.StdModules.Societati.Controls
                 WordDocGenerator.Generate(Path.Combine(resTpl, @"Contracte\Resources\template_bon.docx"), folderBrowserDialog1.SelectedPath, resFile, parser, c);
                 // Decimal division avoids integer truncation. With 3 contracts the reports are 33,
                 // 66 and 100. An empty list never reaches this line.
-                backgroundWorker1.ReportProgress((int)(((decimal)(++i) / (decimal)contracte.Count) * 100));
+                backgroundWorker1.ReportProgress((int)(((decimal)(++i) / contracte.Count) * 100));
             }
         }
 
@@ -145,10 +145,10 @@ namespace Arenda.StdModules.Societati.Controls
 
             Contract c = obj as Contract;
             List<Produs> produse = ArendaAdapter.GetProduseCurrentPrices();
-            XmlNodeList list2 = doc.SelectNodes("//w:t[contains(., '{') and contains(., '}')]", nsmgr);
+            XmlNodeList textNodes = doc.SelectNodes("//w:t[contains(., '{') and contains(., '}')]", nsmgr);
             
             Societate soc = ArendaAdapter.GetSocietate(c.Societate.ID);
-            foreach (XmlNode xn in list2)
+            foreach (XmlNode xn in textNodes)
             {
                 // The local soc hides the field; when it is null, the company tokens become empty.
                 // {Comuna} takes only the first land entry.
@@ -167,45 +167,44 @@ namespace Arenda.StdModules.Societati.Controls
 
             // This selects tables whose first row contains the TokenProduse setting text,
             // "Cultura" by default.
-            XmlNodeList list3 = doc.SelectNodes(@"//w:tbl[w:tr[1]//w:t[contains(., '" + Properties.Settings.Default.TokenProduse + "')]]", nsmgr);
-            if (list3 == null)
+            XmlNodeList tables = doc.SelectNodes(@"//w:tbl[w:tr[1]//w:t[contains(., '" + Properties.Settings.Default.TokenProduse + "')]]", nsmgr);
+            if (tables == null)
             {
                 return;
             }
-            foreach (XmlNode xn in list3)
+            foreach (XmlNode xn in tables)
             {
-                // Despite its name, table holds the header row. Each new row goes after the
-                // previous one, which keeps the obligations in order.
-                XmlNode table = xn.SelectSingleNode("w:tr[1]", nsmgr);
+                // Each new row goes after the previous one, which keeps the obligations in order.
+                XmlNode headerRow = xn.SelectSingleNode("w:tr[1]", nsmgr);
                 if (xn != null)
                 {
                     // The first row containing {Cultura} is the template. It is cloned once per
                     // obligation and removed afterwards.
-                    XmlNode cRow = xn.SelectSingleNode(@".//w:tr[.//w:t[contains(., '{Cultura}')]][1]", nsmgr);
+                    XmlNode templateRow = xn.SelectSingleNode(@".//w:tr[.//w:t[contains(., '{Cultura}')]][1]", nsmgr);
 
-                    XmlNode prevRow = table;
-                    foreach (Obligatie o3 in c.Obligatii)
+                    XmlNode prevRow = headerRow;
+                    foreach (Obligatie obligatie in c.Obligatii)
                     {
-                        XmlNode prevRow1 = xn.InsertAfter(cRow.CloneNode(true), prevRow);
-                        XmlNodeList txtNodes = prevRow1.SelectNodes(@".//w:t", nsmgr);
+                        XmlNode newRow = xn.InsertAfter(templateRow.CloneNode(true), prevRow);
+                        XmlNodeList txtNodes = newRow.SelectNodes(@".//w:t", nsmgr);
 
-                        foreach (XmlNode xn1 in txtNodes)
+                        foreach (XmlNode cell in txtNodes)
                         {
                             // An obligation without a matching product is money: it shows "Bani",
                             // its value with " RON" and "-" for bags. For example, 1000 kg with 50
                             // kg bags gives "20.00".
-                            var productName = produse.FirstOrDefault(p => p.ID == (o3.Produs == null ? -1 : o3.Produs.ID));
-                            xn1.InnerText = xn1.InnerText.Replace("{Cultura}", productName != null ? productName.Nume : "Bani")
-                                                         .Replace("{CantCuv}", productName != null ? o3.Cantitate.ToString("f2") : o3.Valoare.ToString("f2") + " RON")
-                                                         .Replace("{CantElib}", string.Empty)
-                                                         .Replace("{CantRest}", string.Empty)
-                                                         .Replace("{NrSaci}", productName != null && tbSaci.Value != 0 ? (o3.Cantitate / tbSaci.Value).ToString("f2") : "-");
+                            var produs = produse.FirstOrDefault(p => p.ID == (obligatie.Produs == null ? -1 : obligatie.Produs.ID));
+                            cell.InnerText = cell.InnerText.Replace("{Cultura}", produs != null ? produs.Nume : "Bani")
+                                                           .Replace("{CantCuv}", produs != null ? obligatie.Cantitate.ToString("f2") : obligatie.Valoare.ToString("f2") + " RON")
+                                                           .Replace("{CantElib}", string.Empty)
+                                                           .Replace("{CantRest}", string.Empty)
+                                                           .Replace("{NrSaci}", produs != null && tbSaci.Value != 0 ? (obligatie.Cantitate / tbSaci.Value).ToString("f2") : "-");
                         }
 
-                        prevRow = prevRow1;
+                        prevRow = newRow;
                     }
 
-                    xn.RemoveChild(cRow);
+                    xn.RemoveChild(templateRow);
                 }
             }
         }
