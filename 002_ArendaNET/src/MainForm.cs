@@ -121,7 +121,7 @@ namespace Arenda.NET
 					ModuleLoader.RegisterModule<ModuleArendatori>("MODULE_AREN", "Arendatori", Resources._36_16x16, "html/arendatori.html");
 					ModuleLoader.RegisterModule<ModuleTerenuri>("MODULE_TEREN", "Terenuri", Resources.map, "html/terenuri.html");
 					ModuleLoader.RegisterModule<ModuleProduse>("MODULE_PRODUSE", "Produse", Resources._14_16x16, "html/produse.html");
-					ModuleLoader.RegisterModule<ModulePrimarii>("MODULE_PRIMARII", "Primarii", Resources._21_16x16, "html/priamrii.html");
+					ModuleLoader.RegisterModule<ModulePrimarii>("MODULE_PRIMARII", "Primarii", Resources._21_16x16, "html/primarii.html");
 					ModuleLoader.RegisterModule<ModuleSocietati>("MODULE_SOCIETATI", "Societati", Resources._09_16x16, "html/societati.html");
 
 					ModuleLoader.GetModule<ModuleSocietati>().DataSourceRefresh += MainForm_DataSourceRefresh;
