@@ -157,7 +157,7 @@ namespace Arenda.Data.Adapters
                     },
                     Contract = new Contract
                     {
-                        ID = t.con_id.HasValue && t.con_id.HasValue ? t.con_id.Value : -1,
+                        ID = t.con_id.HasValue ? t.con_id.Value : -1,
                         NrContract = t.con_nr_con
                     }
                 }).ToList();
@@ -505,7 +505,7 @@ namespace Arenda.Data.Adapters
                 // The stored procedure returns the whole contract as one XML document, and only
                 // its first "contract" element is mapped. If there is no such element, the method
                 // returns null.
-                var contract =  contractXml.Elements("contract").Select(c => new Contract
+                return contractXml.Elements("contract").Select(c => new Contract
                 {
                     ID = int.Parse(c.Attribute("con_id").Value),
                     NrContract = c.Attribute("con_nr_con").Value,
@@ -582,7 +582,6 @@ namespace Arenda.Data.Adapters
                         } : null
                     }).ToList()
                 }).FirstOrDefault();
-                return contract;
             }
         }
 

@@ -101,7 +101,7 @@ namespace Arenda.Data.BusinessObjects
             // Dates are written with the invariant culture and decimals with "f2" invariant, so
             // the XML reads the same whatever the machine's regional settings; the display text in
             // Obligatie uses the current culture instead.
-            var result = new XElement("contract",
+            return new XElement("contract",
                 new XAttribute("id", ID.ToString()),
                 new XAttribute("nrcon", NrContract),
                 new XAttribute("nrinreg", NrInregistrare),
@@ -154,7 +154,6 @@ namespace Arenda.Data.BusinessObjects
                         new XAttribute("an", p.An.ToString())
                         )))
                 );
-            return result;
         }
 
         public int ID { get; set; }
