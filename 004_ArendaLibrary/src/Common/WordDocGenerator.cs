@@ -32,7 +32,6 @@ namespace Arenda.Library.Common
             // copy template into the new doc
             File.Copy(template, fileName, true);
 
-            Uri partUri;
             XmlDocument xmlDoc = null;
             XmlNamespaceManager nsmgr = null;
 
@@ -80,10 +79,7 @@ namespace Arenda.Library.Common
                         foreach (PackageRelationship relationship in part.GetRelationshipsByType(
                             "http://schemas.openxmlformats.org/officeDocument/2006/relationships/header"))
                         {
-                            // Looks the part up twice; the second lookup yields the same part as
-                            // the first.
-                            partUri = package.GetPart(PackUriHelper.ResolvePartUri(part.Uri, relationship.TargetUri)).Uri;
-                            PackagePart headerPart = package.GetPart(partUri);
+                            PackagePart headerPart = package.GetPart(PackUriHelper.ResolvePartUri(part.Uri, relationship.TargetUri));
 
                             xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
@@ -107,8 +103,7 @@ namespace Arenda.Library.Common
                         foreach (PackageRelationship relationship in part.GetRelationshipsByType(
                             "http://schemas.openxmlformats.org/officeDocument/2006/relationships/footer"))
                         {
-                            partUri = package.GetPart(PackUriHelper.ResolvePartUri(part.Uri, relationship.TargetUri)).Uri;
-                            PackagePart footerPart = package.GetPart(partUri);
+                            PackagePart footerPart = package.GetPart(PackUriHelper.ResolvePartUri(part.Uri, relationship.TargetUri));
 
                             xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
