@@ -1,4 +1,4 @@
--- The logger's tables and the functions standing for its stored procedures (001_BelnedexFrameworkLogger).
+-- The logger's tables and the functions standing for its stored procedures (Belnedex.Framework.Logger).
 CREATE SCHEMA IF NOT EXISTS dbo;
 
 CREATE TABLE dbo.log_category (
