@@ -4,9 +4,9 @@
 set -e
 cd "$(dirname "$0")"
 003_ArendaData/sql/setup-db.sh arenda
-[ -f 002_ArendaNET/bin/Debug/Arenda.NET.exe ] || dotnet build Arenda.sln -nologo -clp:ErrorsOnly
+[ -f Arenda.NET/bin/Debug/Arenda.NET.exe ] || dotnet build Arenda.sln -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all
-cd 002_ArendaNET/bin/Debug
+cd Arenda.NET/bin/Debug
 if [ -z "$DISPLAY" ]; then
     exec xvfb-run -a -s "-screen 0 1280x1024x24" mono Arenda.NET.exe "$@"
 fi
