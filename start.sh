@@ -3,7 +3,7 @@
 # missing), then Arenda.NET under Mono; on a machine without a display it runs under Xvfb.
 set -e
 cd "$(dirname "$0")"
-003_ArendaData/sql/setup-db.sh arenda
+Arenda.Data/sql/setup-db.sh arenda
 [ -f Arenda.NET/bin/Debug/Arenda.NET.exe ] || dotnet build Arenda.sln -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all
 cd Arenda.NET/bin/Debug

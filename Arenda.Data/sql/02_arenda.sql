@@ -1,4 +1,4 @@
--- The data part's tables (003_ArendaData entities) and the functions standing for its stored procedures
+-- The data part's tables (Arenda.Data entities) and the functions standing for its stored procedures
 -- (ArendaDataContext.designer.cs). Bit columns are smallint 0/1. Ids 0 mean "new", -1 "all" or "none".
 CREATE SCHEMA IF NOT EXISTS dbo;
 
