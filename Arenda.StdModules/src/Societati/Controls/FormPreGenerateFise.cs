@@ -74,7 +74,7 @@ namespace Arenda.StdModules.Societati.Controls
             InitializeComponent(); 
 
             // Set initial values
-            tbAn.Value = (decimal)DateTime.Today.Year;
+            tbAn.Value = DateTime.Today.Year;
             soc = societate;
             // Loaded once per dialog, so every document in a run uses the same product list.
             produse = ArendaAdapter.GetProduseCurrentPrices();
@@ -131,7 +131,7 @@ namespace Arenda.StdModules.Societati.Controls
                 WordDocGenerator.Generate(Path.Combine(templateFolder, "Contracte\\Resources\\template_fisa.docx"), folderBrowserDialog1.SelectedPath, fileName, tp, contract);
                 
                 // Report progress
-                backgroundWorker1.ReportProgress((int)((decimal)((++idx)) / contracte.Count * 100));
+                backgroundWorker1.ReportProgress((int)((decimal)(++idx) / contracte.Count * 100));
             }
         }
 
